@@ -1,0 +1,20 @@
+namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
+{
+    using Elvarel.Infrastructure.BelreZo.MitavikReportStyles;
+
+    public class MitavikReportDataField : MitavikReportItem
+    {
+        private DataFieldStyles backing_style;
+
+        /// <summary>
+        /// The setter is private, so only this class can replace the style. Callers change its
+        /// members instead.
+        /// </summary>
+        public DataFieldStyles Style
+        {
+            get { return this.backing_style; }
+
+            private set { this.backing_style = value; }
+        }
+    }
+}

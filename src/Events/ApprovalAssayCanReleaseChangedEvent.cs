@@ -1,0 +1,10 @@
+namespace Elvarel.Infrastructure.Events;
+
+using Qiagen.ApplicationFramework.Foundation.Events;
+
+/// <summary>
+/// Aggregator event that carries only whether samples remain to release, not which ones.
+/// </summary>
+public class ApprovalAssayCanReleaseChangedEvent : EventAggregatorEventBase<ApprovalAssayCanReleaseChangedEventArguments>
+{
+}

@@ -1,0 +1,11 @@
+namespace Elvarel.Infrastructure.Events
+{
+    using Qiagen.ApplicationFramework.Foundation.Events;
+
+    /// <summary>
+    /// Event to register and publish to indicate valid state of Approval view
+    /// </summary>
+    public class ApprovalAssayValidationChangedEvent : EventAggregatorEventBase<ApprovalAssayValidationChangedEventArguments>
+    {
+    }
+}

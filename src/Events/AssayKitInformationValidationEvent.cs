@@ -1,0 +1,12 @@
+namespace Elvarel.Infrastructure.Events
+{
+    using Qiagen.ApplicationFramework.Foundation.Events;
+
+    /// <summary>
+    /// Event to register and publish when validating any key information
+    /// entered in Assay Information window for Kit.
+    /// </summary>
+    public class AssayKitInformationValidationEvent : EventAggregatorEventBase<AssayKitInformationValidationEventArguments>
+    {
+    }
+}

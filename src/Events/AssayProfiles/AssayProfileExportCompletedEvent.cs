@@ -1,0 +1,10 @@
+namespace Elvarel.Infrastructure.Events.AssayProfiles;
+
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+
+/// <summary>
+/// Completion event of the async service pattern, not an aggregator event base.
+/// </summary>
+public class AssayProfileExportCompletedEvent : AsyncServiceCompletedEvent<AssayProfileExportCompletedArgs>
+{
+}

@@ -1,0 +1,10 @@
+namespace Elvarel.Infrastructure.Events;
+
+using Qiagen.ApplicationFramework.Foundation.Events;
+
+/// <summary>
+/// Aggregator event whose payload pairs a QiagenException with a caption.
+/// </summary>
+public class BackgroundErrorEvent : EventAggregatorEventBase<BackgroundErrorArguments>
+{
+}

@@ -1,0 +1,11 @@
+namespace Elvarel.Infrastructure.Events
+{
+    using Qiagen.ApplicationFramework.Foundation.Events;
+
+    /// <summary>
+    /// Defines an Event that allows to close all the assay view models if this view's experiment is removed
+    /// </summary>
+    public class CloseAssaysOfDeletedExperimentEvent : EventAggregatorEventBase<CloseAssaysOfDeletedExperimentEventArgs>
+    {
+    }
+}

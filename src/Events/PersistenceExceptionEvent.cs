@@ -1,0 +1,11 @@
+namespace Elvarel.Infrastructure.Events
+{
+    using Qiagen.ApplicationFramework.Foundation.Events;
+
+    /// <summary>
+    /// Event class to notify any persistence exception
+    /// </summary>
+    public class PersistenceExceptionEvent : EventAggregatorEventBase<PersistenceExceptionEventArgs>
+    {
+    }
+}

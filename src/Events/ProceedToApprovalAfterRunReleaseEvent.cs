@@ -1,0 +1,11 @@
+namespace Elvarel.Infrastructure.Events
+{
+    using Qiagen.ApplicationFramework.Foundation.Events;
+
+    /// <summary>
+    /// Event to synchronize execution after run release was released.
+    /// </summary>
+    public class ProceedToApprovalAfterRunReleaseEvent : EventAggregatorEventBase<ProceedToApprovalAfterRunReleaseEventArgs>
+    {
+    }
+}

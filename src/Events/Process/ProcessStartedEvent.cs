@@ -1,0 +1,12 @@
+using Qiagen.ApplicationFramework.Foundation.Events;
+
+namespace Elvarel.Infrastructure.Events.Process
+{
+    /// <summary>
+    /// Empty marker type identifying run-start messages that carry ProcessStartedArguments.
+    /// </summary>
+    public class ProcessStartedEvent :
+            EventAggregatorEventBase<ProcessStartedArguments>
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace Elvarel.Infrastructure.Events.ReportViewer
+{
+    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+
+    /// <summary>
+    /// Marker type for audit trail progress messages carrying
+    /// AuditTrailReportGenerationProgressArgs.
+    /// </summary>
+    public class AuditTrailReportGenerationProgressEvent :
+            AsyncServiceProgressEvent<AuditTrailReportGenerationProgressArgs>
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace Elvarel.Infrastructure.Events.ReportViewer
+{
+    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+
+    /// <summary>
+    /// Marker type for plugin report progress messages carrying PluginReportGenerationProgressArgs.
+    /// </summary>
+    public class PluginReportGenerationProgressEvent :
+            AsyncServiceProgressEvent<PluginReportGenerationProgressArgs>
+    {
+    }
+}

@@ -1,0 +1,44 @@
+namespace Elvarel.Infrastructure.Events.ReportViewer
+{
+    using Qiagen.ApplicationFramework.Foundation.Exceptions;
+    using System;
+
+    /// <summary>
+    /// Unlike the async completion args, Error and FilePath have public setters. Anything holding
+    /// the instance can change them after construction.
+    /// </summary>
+    public class PluginReportGenerationServiceCompletedEventArgs : EventArgs
+    {
+        private QiagenException error;
+        private string filePath;
+        public PluginReportGenerationServiceCompletedEventArgs(QiagenException error, string filePath)
+        {
+            this.Error = error;
+            this.FilePath = filePath;
+        }
+
+        public QiagenException Error
+        {
+            get
+            {
+                return this.error;
+            }
+            set
+            {
+                this.error = value;
+            }
+        }
+
+        public string FilePath
+        {
+            get
+            {
+                return this.filePath;
+            }
+            set
+            {
+                this.filePath = value;
+            }
+        }
+    }
+}

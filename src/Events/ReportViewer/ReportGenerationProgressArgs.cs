@@ -1,0 +1,17 @@
+namespace Elvarel.Infrastructure.Events.ReportViewer
+{
+    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+
+    public class ReportGenerationProgressArgs : AsyncServiceProgressArgs
+    {
+        /// <summary>
+        /// Adds nothing to the base class; the percentage and handle pass straight through.
+        /// </summary>
+        public ReportGenerationProgressArgs(
+            int progressPercentage,
+            ServiceHandle handle)
+            : base(progressPercentage, handle)
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Elvarel.Infrastructure.Events.ReportViewer
+{
+    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+
+    /// <summary>
+    /// Marker type for ordinary report progress messages carrying ReportGenerationProgressArgs.
+    /// </summary>
+    public class ReportGenerationProgressEvent :
+            AsyncServiceProgressEvent<ReportGenerationProgressArgs>
+    {
+    }
+}

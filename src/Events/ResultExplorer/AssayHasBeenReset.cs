@@ -1,0 +1,10 @@
+namespace Elvarel.Infrastructure.Events.ResultExplorer;
+
+using Qiagen.ApplicationFramework.Foundation.Events;
+
+/// <summary>
+/// Subscribers receive the id of the assay that was reset.
+/// </summary>
+public class AssayHasBeenReset : EventAggregatorEventBase<AssayHasBeenResetEventArgs>
+{
+}

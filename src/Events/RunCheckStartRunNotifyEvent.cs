@@ -1,0 +1,12 @@
+namespace Elvarel.Infrastructure.Events
+{
+    using Qiagen.ApplicationFramework.Foundation.Events;
+
+    /// <summary>
+    /// RunCheckStartRunNotifyEvent used to publish notification to all 
+    /// RunWindow that someone tries to run Assay that is being executed.
+    /// </summary>
+    public class RunCheckStartRunNotifyEvent : EventAggregatorEventBase<string>
+    {
+    }
+  }

@@ -1,0 +1,16 @@
+using Elvarel.ObjectModel.OverallApplicationVariables;
+using Qiagen.ApplicationFramework.Foundation.Data;
+
+namespace Elvarel.Infrastructure.Interfaces
+{
+    /// <summary>
+    /// Interface to retrieval of the ApplicationVariables
+    /// </summary>
+    public interface IApplicationVariablesRepository : IRepository<ApplicationVariables>, IRepositoryWithTypedId<ApplicationVariables, int>
+    {
+        /// <summary>
+        /// Current instance of ApplicationVariables set inside the Database
+        /// </summary>
+        ApplicationVariables ApplicationVariables { get; }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Elvarel.Infrastructure.Interfaces
+{
+  using Elvarel.Infrastructure.ViewModel;
+  using Ralsatra.ApplicationFramework.Presentation.MVVM;
+
+  /// <summary>
+  /// Interface for IReportProfilePageViewModel with basic methods available to external view,
+  /// so the view can access the underlying properties and methods.
+  /// </summary>
+  public interface IReportProfilePageViewModel : IViewModel
+  {
+    /// <summary>
+    /// Loads the report profile.
+    /// </summary>
+    void LoadReportProfile();
+  }
+}

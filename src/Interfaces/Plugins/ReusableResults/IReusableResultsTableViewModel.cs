@@ -1,0 +1,16 @@
+using Elvarel.ObjectModel.Profiles.Assay;
+
+namespace Elvarel.Infrastructure.Interfaces.Plugins.ReusableResults
+{
+    /// <summary>
+    /// An interface of a reusable results table viewmodel.
+    /// </summary>
+    public interface IReusableResultsTableViewModel : IPluginViewModel
+    {
+        /// <summary>
+        /// Initializes the specified assay profile.
+        /// </summary>
+        /// <param name="assayProfile">AssayProfile object.</param>
+        void Initialize(AssayProfile assayProfile);
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using Qiagen.ApplicationFramework.Internationalization;
+
+namespace Elvarel.Infrastructure.Services
+{
+    /// <summary>
+    /// Service to translate exceptions to <see cref="QiagenMessage"/>.
+    /// </summary>
+    public interface IExceptionTranslationService
+    {
+        /// <summary>
+        /// Translates the file exception.
+        /// </summary>
+        /// <param name="exception">The exception.</param>
+        /// <param name="filePath">The file path.</param>
+        /// <returns>Image message corresponding to file exception</returns>
+        QiagenMessage TranslateFileException(Exception exception, string filePath);
+    }
+}

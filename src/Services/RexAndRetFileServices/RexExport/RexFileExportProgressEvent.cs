@@ -1,0 +1,9 @@
+using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+
+namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
+{
+    /// <summary>
+    /// Event carrying export progress, tagged with the handle of the export.
+    /// </summary>
+    public class RexFileExportProgressEvent : AsyncServiceProgressEvent<RexFileExportProgressArgs> { }
+}

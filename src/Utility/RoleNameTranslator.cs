@@ -1,0 +1,36 @@
+using System;
+
+using Ralsatra.ApplicationFramework.Internationalization;
+
+using Elvarel.Infrastructure.Resources.WPF.WindowResourceKeys.Strings;
+
+namespace Elvarel.Infrastructure.Utility
+{
+    /// <summary>
+    /// This class Translates the role name
+    /// </summary>
+    public static class RoleNameTranslator
+    {
+        /// <summary>
+        /// This method translates the role name
+        /// </summary>
+        /// <param name="roleName">Name of the role.</param>
+        /// <returns>String</returns>
+        public static string TranslateRoleName(string roleName)
+        {
+            var translator = new EnumTranslator<RoleName>();
+
+            var str1 = string.Empty;
+
+            // Input that does not parse as a RoleName, including null, gives an empty string.
+            // Parsing is case-sensitive and also accepts numeric strings.
+            if (Enum.TryParse<RoleName>(roleName, out var result))
+            {
+                //// Identify the role name and translate it
+                str1 = translator.Translate(result).Translation.ToStringUI();
+            }
+
+            return str1;
+        }
+    }
+}
