@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events;
 
-using Qiagen.ApplicationFramework.Foundation.Events;
+using Ralsatra.ApplicationFramework.Foundation.Events;
 
 /// <summary>
 /// Aggregator event that carries only whether samples remain to release, not which ones.

@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events
 {
-    using Qiagen.ApplicationFramework.Foundation.Events;
+    using Ralsatra.ApplicationFramework.Foundation.Events;
 
     /// <summary>
     /// Event to register and publish when validating any key information

@@ -1,7 +1,7 @@
 namespace Elvarel.Infrastructure.Events
 {
-    using Qiagen.ApplicationFramework.Foundation.Utility.Collections;
-    using Qiagen.Theme.Utility;
+    using Ralsatra.ApplicationFramework.Foundation.Utility.Collections;
+    using Ralsatra.Theme.Utility;
 
     /// <summary>
     /// Defines strongly typed event argument properties for Event AssayKitInformationValidationEvent.
@@ -11,7 +11,7 @@ namespace Elvarel.Infrastructure.Events
         /// <summary>
         /// Validation Messages holds any validation error messages.
         /// </summary>
-        private QiagenObservableCollection<MessageItem> validationMessages;
+        private RalsatraObservableCollection<MessageItem> validationMessages;
 
         /// <summary>
         /// Initializes a new instance of the 
@@ -20,7 +20,7 @@ namespace Elvarel.Infrastructure.Events
         /// <param name="validationMessages">
         /// QiagenObservableCollection holds messages for validation errors
         /// </param>
-        public AssayKitInformationValidationEventArguments(QiagenObservableCollection<MessageItem> validationMessages)
+        public AssayKitInformationValidationEventArguments(RalsatraObservableCollection<MessageItem> validationMessages)
         {
             // The collection reference is stored as given, not copied, so publisher and
             // subscribers share one instance; a null argument is stored as null.
@@ -33,7 +33,7 @@ namespace Elvarel.Infrastructure.Events
         /// <value>
         /// Returns Validation Messages if there is any validation error
         /// </value>
-        public QiagenObservableCollection<MessageItem> ValidationMessages
+        public RalsatraObservableCollection<MessageItem> ValidationMessages
         {
             // Returns that same shared instance, so later changes made through any reference show
             // up here.

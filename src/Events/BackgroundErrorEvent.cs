@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events;
 
-using Qiagen.ApplicationFramework.Foundation.Events;
+using Ralsatra.ApplicationFramework.Foundation.Events;
 
 /// <summary>
 /// Aggregator event whose payload pairs a QiagenException with a caption.

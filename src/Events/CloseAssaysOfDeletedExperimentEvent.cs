@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events
 {
-    using Qiagen.ApplicationFramework.Foundation.Events;
+    using Ralsatra.ApplicationFramework.Foundation.Events;
 
     /// <summary>
     /// Defines an Event that allows to close all the assay view models if this view's experiment is removed

@@ -1,7 +1,7 @@
 namespace Elvarel.Infrastructure.Events
 {
-    using Qiagen.ApplicationFramework.Foundation.Events;
-    using Qiagen.ApplicationFramework.Presentation.MVVM;
+    using Ralsatra.ApplicationFramework.Foundation.Events;
+    using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
     /// <summary>
     /// Event to register and publish when need to close a view model

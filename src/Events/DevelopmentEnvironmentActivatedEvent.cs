@@ -1,7 +1,7 @@
 namespace Elvarel.Infrastructure.Events
 {
     using System;
-    using Qiagen.ApplicationFramework.Foundation.Events;
+    using Ralsatra.ApplicationFramework.Foundation.Events;
 
     /// <summary>
     /// Event to notify the development environment actvated

@@ -1,7 +1,7 @@
 namespace Elvarel.Infrastructure.Events
 {
     using System;
-    using Qiagen.ApplicationFramework.Presentation.MVVM;
+    using Ralsatra.ApplicationFramework.Presentation.MVVM;
     using Elvarel.Infrastructure.Environments;
 
     /// <summary>

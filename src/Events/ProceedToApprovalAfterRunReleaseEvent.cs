@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events
 {
-    using Qiagen.ApplicationFramework.Foundation.Events;
+    using Ralsatra.ApplicationFramework.Foundation.Events;
 
     /// <summary>
     /// Event to synchronize execution after run release was released.

@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events;
 
-using Qiagen.ApplicationFramework.Foundation.Events;
+using Ralsatra.ApplicationFramework.Foundation.Events;
 
 /// <summary>
 /// Aggregator event requesting report data; the payload identifies the assay by id only.

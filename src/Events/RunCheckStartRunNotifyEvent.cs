@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events
 {
-    using Qiagen.ApplicationFramework.Foundation.Events;
+    using Ralsatra.ApplicationFramework.Foundation.Events;
 
     /// <summary>
     /// RunCheckStartRunNotifyEvent used to publish notification to all 

@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events;
 
-using Qiagen.ApplicationFramework.Foundation.Events;
+using Ralsatra.ApplicationFramework.Foundation.Events;
 
 /// <summary>
 /// Aggregator event asking for an assay's approval to be saved, identified by id.

@@ -1,7 +1,7 @@
 namespace Elvarel.Infrastructure.Events;
 
 using System;
-using Qiagen.ApplicationFramework.Foundation.Events;
+using Ralsatra.ApplicationFramework.Foundation.Events;
 
 /// <summary>
 /// The payload is a plain tuple: Item1 holds the string and Item2 the exception.

@@ -1,4 +1,4 @@
-using Qiagen.ApplicationFramework.Internationalization;
+using Ralsatra.ApplicationFramework.Internationalization;
 
 namespace Elvarel.Infrastructure.InfoObjects
 {

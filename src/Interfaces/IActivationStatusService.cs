@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using Elvarel.ObjectModel.DataTypes;
 using Elvarel.ObjectModel.Profiles.Assay;
-using Qiagen.ApplicationFramework.Foundation.Security;
-using Qiagen.ApplicationFramework.Internationalization;
+using Ralsatra.ApplicationFramework.Foundation.Security;
+using Ralsatra.ApplicationFramework.Internationalization;
 
 namespace Elvarel.Infrastructure.Interfaces
 {
@@ -31,7 +31,7 @@ namespace Elvarel.Infrastructure.Interfaces
         /// <param name="assayProfileName">The name of the assay profile to be activated</param>
         /// <param name="assayProfileVersion">The version of the assay profile to be activated</param>
         /// <param name="applicationMode">Application mode in which the current user works</param>
-        QiagenMessage ActivateAssayProfile(string assayProfileName, QiagenVersion assayProfileVersion, ApplicationMode applicationMode);
+        RalsatraMessage ActivateAssayProfile(string assayProfileName, RalsatraVersion assayProfileVersion, ApplicationMode applicationMode);
 
         /// <summary>
         /// Sets the status of an assay profile to inactive
@@ -39,7 +39,7 @@ namespace Elvarel.Infrastructure.Interfaces
         /// <param name="assayProfileName">The name of the assay profile to be deactivated</param>
         /// <param name="assayProfileVersion">The version of the assay profile to be deactivated</param>
         /// <param name="applicationMode">Application mode in which the current user works</param>
-        QiagenMessage DeactivateAssayProfile(string assayProfileName, QiagenVersion assayProfileVersion, ApplicationMode applicationMode);
+        RalsatraMessage DeactivateAssayProfile(string assayProfileName, RalsatraVersion assayProfileVersion, ApplicationMode applicationMode);
 
         /// <summary>
         /// Gets the assay profile with the specified name, version and mode
@@ -47,7 +47,7 @@ namespace Elvarel.Infrastructure.Interfaces
         /// <param name="assayProfileName">The name of the assay profile</param>
         /// <param name="assayProfileVersion">The version of the assay profile</param>
         /// <param name="applicationMode">Application mode in which the current user works</param>
-        AssayProfile GetAssayProfileByNameVersionAndMode(string assayProfileName, QiagenVersion assayProfileVersion, ApplicationMode applicationMode);
+        AssayProfile GetAssayProfileByNameVersionAndMode(string assayProfileName, RalsatraVersion assayProfileVersion, ApplicationMode applicationMode);
 
         /// <summary>
         /// Gets all active assay profiles for a certain ApplicationMode
@@ -68,13 +68,13 @@ namespace Elvarel.Infrastructure.Interfaces
         /// <param name="assayProfileName">Name of the assay profile.</param>
         /// <param name="assayProfileMode">The assay profile mode.</param>
         /// <returns>The version of the active assay profile.</returns>
-        QiagenVersion GetActiveAssayProfileVersion(string assayProfileName, ApplicationMode assayProfileMode);
+        RalsatraVersion GetActiveAssayProfileVersion(string assayProfileName, ApplicationMode assayProfileMode);
 
         /// <summary>
         /// Stores the AssayProfile in the archive.
         /// </summary>
         /// <param name="newAssayProfile">AssayProfile which will be imported</param>
         /// <returns>Message of outcome of import</returns>
-        QiagenMessage ImportAssayProfile(AssayProfile newAssayProfile);
+        RalsatraMessage ImportAssayProfile(AssayProfile newAssayProfile);
     }
 }

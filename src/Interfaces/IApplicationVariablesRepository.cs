@@ -1,5 +1,5 @@
 using Elvarel.ObjectModel.OverallApplicationVariables;
-using Qiagen.ApplicationFramework.Foundation.Data;
+using Ralsatra.ApplicationFramework.Foundation.Data;
 
 namespace Elvarel.Infrastructure.Interfaces
 {

@@ -1,6 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using Elvarel.ObjectModel.Versioning;
-using Qiagen.ApplicationFramework.Foundation.Data;
+using Ralsatra.ApplicationFramework.Foundation.Data;
 
 namespace Elvarel.Infrastructure.Interfaces
 {

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Elvarel.ObjectModel.Utility;
-using Qiagen.ApplicationFramework.Foundation.Data;
+using Ralsatra.ApplicationFramework.Foundation.Data;
 
 namespace Elvarel.Infrastructure.Interfaces
 {

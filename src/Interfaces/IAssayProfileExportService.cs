@@ -1,5 +1,5 @@
 using Elvarel.ObjectModel.Profiles.Assay;
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 
 namespace Elvarel.Infrastructure.Interfaces
 {

@@ -3,8 +3,8 @@ using System.Diagnostics.CodeAnalysis;
 using Elvarel.ObjectModel.DataTypes;
 using Elvarel.ObjectModel.Plugin;
 using Elvarel.ObjectModel.Profiles.Assay;
-using Qiagen.ApplicationFramework.Foundation.Data;
-using Qiagen.ApplicationFramework.Foundation.Security;
+using Ralsatra.ApplicationFramework.Foundation.Data;
+using Ralsatra.ApplicationFramework.Foundation.Security;
 
 namespace Elvarel.Infrastructure.Interfaces
 {
@@ -56,7 +56,7 @@ namespace Elvarel.Infrastructure.Interfaces
         /// <param name="assayProfileName">Name of the assay profile</param>
         /// <param name="assayProfileMode">The assay profile mode</param>
         /// <returns></returns>
-        QiagenVersion GetActiveAssayProfileVersion(string assayProfileName, ApplicationMode assayProfileMode);
+        RalsatraVersion GetActiveAssayProfileVersion(string assayProfileName, ApplicationMode assayProfileMode);
 
         /// <summary>
         /// Gets all assay profiles filtered by given mode

@@ -1,6 +1,6 @@
 using Elvarel.Infrastructure.TransferObjects;
 using Elvarel.ObjectModel.DataTypes;
-using Qiagen.ApplicationFramework.Foundation.Security;
+using Ralsatra.ApplicationFramework.Foundation.Security;
 
 namespace Elvarel.Infrastructure.Interfaces
 {    
@@ -16,7 +16,7 @@ namespace Elvarel.Infrastructure.Interfaces
         /// <param name="version">The version.</param>
         /// <param name="applicationMode">The application mode.</param>
         /// <returns><c>true</c> if such an assay profile already exists</returns>
-        bool CheckIfProfileExists(string name, QiagenVersion version, ApplicationMode applicationMode);
+        bool CheckIfProfileExists(string name, RalsatraVersion version, ApplicationMode applicationMode);
 
         /// <summary>
         /// Gets the administration information about an assay profile without deserializing the whole object.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Elvarel.Infrastructure.TransferObjects;
 using Elvarel.ObjectModel.AuditTrail;
-using Qiagen.ApplicationFramework.Foundation.Data;
+using Ralsatra.ApplicationFramework.Foundation.Data;
 
 namespace Elvarel.Infrastructure.Interfaces
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Elvarel.Infrastructure.TransferObjects;
 using Elvarel.ObjectModel.DataTypes;
 using Elvarel.ObjectModel.Worklists;
-using Qiagen.Theme.Utility;
+using Ralsatra.Theme.Utility;
 
 namespace Elvarel.Infrastructure.Interfaces
 {

@@ -3,8 +3,8 @@ using System.Diagnostics.CodeAnalysis;
 using Elvarel.Infrastructure.TransferObjects;
 using Elvarel.ObjectModel.DataTypes;
 using Elvarel.ObjectModel.Worklists;
-using Qiagen.ApplicationFramework.Foundation.Data;
-using Qiagen.ApplicationFramework.Foundation.Security;
+using Ralsatra.ApplicationFramework.Foundation.Data;
+using Ralsatra.ApplicationFramework.Foundation.Security;
 
 namespace Elvarel.Infrastructure.Interfaces
 {

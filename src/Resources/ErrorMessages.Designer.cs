@@ -959,79 +959,79 @@ namespace Elvarel.Infrastructure.Resources
             /// </summary>
             public class MessageKeys
             {
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfile_EluateVolumeMinMaxLimit;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfile_EluateVolumeRequired;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfile_ProfileMaintenanceVersionLimit;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfile_ProfileMajorVersionLimit;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfile_ProfileMinorVersionLimit;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfile_SampleVolumeMinMaxLimit;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfile_SampleVolumeRequired;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfileEditor_ProfileMaintenanceVersion_InputStringFormat;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfileEditor_ProfileMajorVersion_InputStringFormat;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfileEditor_ProfileMinorVersion_InputStringFormat;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _CannotFindApplicationId_exc;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _CannotReadApplicationId_exc;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _CannotWriteApplicationId_exc;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Enum_InstrumentState_Loaded_ctl;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Enum_InstrumentState_RunComplete_ctl;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _ExperimentRemoved_msg;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _FileNotExist_exc;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Inconsistent_RunProfile_msg;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _InvalidFilePath_exc;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _InvalidLicenseFile_ErrorCaption;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _LicenseFile_ErrorCaption;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _LicenseFile_Expire;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _LicenseFile_Expired;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _LicenseFile_Invalid;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _LicenseFile_NotExist;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _PathStringTooLong_exc;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _ReportViewer_FailedToLaunchApplication;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _ReportViewer_InvalidFile;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _ResourceInvalidFormat_exc;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RetFileImportService_DetailedSchemaValidationFailed;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RetFileImportService_FailedReadingFile;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RetFileImportService_InvalidSignature;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RetFileImportService_SchemaValidationFailed;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RetFileImportService_SignatureCheckFailed;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexFile_UnsupportedDetectorIndex;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexFile_UnsupportedSourceIndex;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexFileExportService_Canceled;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexFileExportService_ChannelKeyNotFound;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexFileExportService_Error;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexFileExportService_NoExperiment;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexFileImport_InvalidExperimentCreated;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexFileImport_UnknownRotorTypeDetected;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexToExperimentTransformer_InvalidXmlFile_msg;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexToExperimentTransformer_RexColorChannelsDoNotMatch_msg;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexToExperimentTransformer_RexContentPluginMissing_msg;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexToExperimentTransformer_RexFileSampleArrangementMismatch_msg;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexToExperimentTransformer_RexFileSamplesCheckExceedsRotor_msg;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexToExperimentTransformer_RexFileSignatureInvalid_msg;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexToExperimentTransformer_ThermoProfileDontMatch_msg;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RGAMExportService_ExportFailed_ExceptionOccured;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RunProfileCompatibilityCheck_NotCyclingCompatible;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RunProfileCompatibilityCheck_UnsupportedRunProfileEntryType;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SignatureValidation_exc;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SignerService_FailedReadingFile;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SignerService_FailedReadingFile_NoUTF8;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SignerService_FailedSignatureValidation;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _UnauthorisedAccess_exc;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _UnexpectedFileIOError_exc;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _UnsupportedOperation_exc;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_FileNotExist;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_ElvarelAssemblyVersionDoesNotMatch;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_InvalidFilePath;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_InvalidSignature;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_PathStringTooLong;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_ResourceInvalidFormat;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_UnauthorisedAccess;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_UnexpectedFileIOError;
-        		private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_UnsupportedOperation;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayProfile_EluateVolumeMinMaxLimit;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayProfile_EluateVolumeRequired;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayProfile_ProfileMaintenanceVersionLimit;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayProfile_ProfileMajorVersionLimit;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayProfile_ProfileMinorVersionLimit;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayProfile_SampleVolumeMinMaxLimit;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayProfile_SampleVolumeRequired;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayProfileEditor_ProfileMaintenanceVersion_InputStringFormat;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayProfileEditor_ProfileMajorVersion_InputStringFormat;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayProfileEditor_ProfileMinorVersion_InputStringFormat;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _CannotFindApplicationId_exc;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _CannotReadApplicationId_exc;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _CannotWriteApplicationId_exc;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Enum_InstrumentState_Loaded_ctl;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Enum_InstrumentState_RunComplete_ctl;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _ExperimentRemoved_msg;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _FileNotExist_exc;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Inconsistent_RunProfile_msg;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _InvalidFilePath_exc;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _InvalidLicenseFile_ErrorCaption;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _LicenseFile_ErrorCaption;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _LicenseFile_Expire;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _LicenseFile_Expired;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _LicenseFile_Invalid;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _LicenseFile_NotExist;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _PathStringTooLong_exc;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _ReportViewer_FailedToLaunchApplication;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _ReportViewer_InvalidFile;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _ResourceInvalidFormat_exc;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RetFileImportService_DetailedSchemaValidationFailed;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RetFileImportService_FailedReadingFile;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RetFileImportService_InvalidSignature;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RetFileImportService_SchemaValidationFailed;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RetFileImportService_SignatureCheckFailed;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexFile_UnsupportedDetectorIndex;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexFile_UnsupportedSourceIndex;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexFileExportService_Canceled;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexFileExportService_ChannelKeyNotFound;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexFileExportService_Error;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexFileExportService_NoExperiment;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexFileImport_InvalidExperimentCreated;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexFileImport_UnknownRotorTypeDetected;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexToExperimentTransformer_InvalidXmlFile_msg;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexToExperimentTransformer_RexColorChannelsDoNotMatch_msg;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexToExperimentTransformer_RexContentPluginMissing_msg;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexToExperimentTransformer_RexFileSampleArrangementMismatch_msg;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexToExperimentTransformer_RexFileSamplesCheckExceedsRotor_msg;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexToExperimentTransformer_RexFileSignatureInvalid_msg;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexToExperimentTransformer_ThermoProfileDontMatch_msg;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RGAMExportService_ExportFailed_ExceptionOccured;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RunProfileCompatibilityCheck_NotCyclingCompatible;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RunProfileCompatibilityCheck_UnsupportedRunProfileEntryType;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SignatureValidation_exc;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SignerService_FailedReadingFile;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SignerService_FailedReadingFile_NoUTF8;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SignerService_FailedSignatureValidation;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _UnauthorisedAccess_exc;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _UnexpectedFileIOError_exc;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _UnsupportedOperation_exc;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_FileNotExist;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_ElvarelAssemblyVersionDoesNotMatch;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_InvalidFilePath;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_InvalidSignature;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_PathStringTooLong;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_ResourceInvalidFormat;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_UnauthorisedAccess;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_UnexpectedFileIOError;
+        		private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _XmlSerializationService_UnsupportedOperation;
         		
         		/// <summary>
         		///	Message Key AssayProfile_EluateVolumeMinMaxLimit
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfile_EluateVolumeMinMaxLimit
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayProfile_EluateVolumeMinMaxLimit
         		{
         			get
         			{
@@ -1042,7 +1042,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key AssayProfile_EluateVolumeRequired
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfile_EluateVolumeRequired
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayProfile_EluateVolumeRequired
         		{
         			get
         			{
@@ -1053,7 +1053,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key AssayProfile_ProfileMaintenanceVersionLimit
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfile_ProfileMaintenanceVersionLimit
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayProfile_ProfileMaintenanceVersionLimit
         		{
         			get
         			{
@@ -1064,7 +1064,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key AssayProfile_ProfileMajorVersionLimit
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfile_ProfileMajorVersionLimit
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayProfile_ProfileMajorVersionLimit
         		{
         			get
         			{
@@ -1075,7 +1075,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key AssayProfile_ProfileMinorVersionLimit
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfile_ProfileMinorVersionLimit
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayProfile_ProfileMinorVersionLimit
         		{
         			get
         			{
@@ -1086,7 +1086,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key AssayProfile_SampleVolumeMinMaxLimit
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfile_SampleVolumeMinMaxLimit
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayProfile_SampleVolumeMinMaxLimit
         		{
         			get
         			{
@@ -1097,7 +1097,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key AssayProfile_SampleVolumeRequired
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfile_SampleVolumeRequired
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayProfile_SampleVolumeRequired
         		{
         			get
         			{
@@ -1108,7 +1108,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key AssayProfileEditor_ProfileMaintenanceVersion_InputStringFormat
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfileEditor_ProfileMaintenanceVersion_InputStringFormat
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayProfileEditor_ProfileMaintenanceVersion_InputStringFormat
         		{
         			get
         			{
@@ -1119,7 +1119,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key AssayProfileEditor_ProfileMajorVersion_InputStringFormat
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfileEditor_ProfileMajorVersion_InputStringFormat
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayProfileEditor_ProfileMajorVersion_InputStringFormat
         		{
         			get
         			{
@@ -1130,7 +1130,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key AssayProfileEditor_ProfileMinorVersion_InputStringFormat
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfileEditor_ProfileMinorVersion_InputStringFormat
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayProfileEditor_ProfileMinorVersion_InputStringFormat
         		{
         			get
         			{
@@ -1141,7 +1141,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key CannotFindApplicationId_exc
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey CannotFindApplicationId_exc
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey CannotFindApplicationId_exc
         		{
         			get
         			{
@@ -1152,7 +1152,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key CannotReadApplicationId_exc
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey CannotReadApplicationId_exc
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey CannotReadApplicationId_exc
         		{
         			get
         			{
@@ -1163,7 +1163,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key CannotWriteApplicationId_exc
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey CannotWriteApplicationId_exc
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey CannotWriteApplicationId_exc
         		{
         			get
         			{
@@ -1174,7 +1174,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key Enum_InstrumentState_Loaded_ctl
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Loaded_ctl
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Loaded_ctl
         		{
         			get
         			{
@@ -1185,7 +1185,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key Enum_InstrumentState_RunComplete_ctl
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_RunComplete_ctl
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_RunComplete_ctl
         		{
         			get
         			{
@@ -1196,7 +1196,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key ExperimentRemoved_msg
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey ExperimentRemoved_msg
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey ExperimentRemoved_msg
         		{
         			get
         			{
@@ -1207,7 +1207,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key FileNotExist_exc
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey FileNotExist_exc
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey FileNotExist_exc
         		{
         			get
         			{
@@ -1218,7 +1218,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key Inconsistent_RunProfile_msg
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Inconsistent_RunProfile_msg
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Inconsistent_RunProfile_msg
         		{
         			get
         			{
@@ -1229,7 +1229,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key InvalidFilePath_exc
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey InvalidFilePath_exc
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey InvalidFilePath_exc
         		{
         			get
         			{
@@ -1240,7 +1240,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key InvalidLicenseFile_ErrorCaption
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey InvalidLicenseFile_ErrorCaption
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey InvalidLicenseFile_ErrorCaption
         		{
         			get
         			{
@@ -1251,7 +1251,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key LicenseFile_ErrorCaption
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey LicenseFile_ErrorCaption
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey LicenseFile_ErrorCaption
         		{
         			get
         			{
@@ -1262,7 +1262,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key LicenseFile_Expire
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey LicenseFile_Expire
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey LicenseFile_Expire
         		{
         			get
         			{
@@ -1273,7 +1273,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key LicenseFile_Expired
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey LicenseFile_Expired
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey LicenseFile_Expired
         		{
         			get
         			{
@@ -1284,7 +1284,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key LicenseFile_Invalid
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey LicenseFile_Invalid
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey LicenseFile_Invalid
         		{
         			get
         			{
@@ -1295,7 +1295,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key LicenseFile_NotExist
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey LicenseFile_NotExist
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey LicenseFile_NotExist
         		{
         			get
         			{
@@ -1306,7 +1306,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key PathStringTooLong_exc
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey PathStringTooLong_exc
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey PathStringTooLong_exc
         		{
         			get
         			{
@@ -1317,7 +1317,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key ReportViewer_FailedToLaunchApplication
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey ReportViewer_FailedToLaunchApplication
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey ReportViewer_FailedToLaunchApplication
         		{
         			get
         			{
@@ -1328,7 +1328,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key ReportViewer_InvalidFile
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey ReportViewer_InvalidFile
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey ReportViewer_InvalidFile
         		{
         			get
         			{
@@ -1339,7 +1339,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key ResourceInvalidFormat_exc
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey ResourceInvalidFormat_exc
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey ResourceInvalidFormat_exc
         		{
         			get
         			{
@@ -1350,7 +1350,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RetFileImportService_DetailedSchemaValidationFailed
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RetFileImportService_DetailedSchemaValidationFailed
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RetFileImportService_DetailedSchemaValidationFailed
         		{
         			get
         			{
@@ -1361,7 +1361,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RetFileImportService_FailedReadingFile
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RetFileImportService_FailedReadingFile
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RetFileImportService_FailedReadingFile
         		{
         			get
         			{
@@ -1372,7 +1372,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RetFileImportService_InvalidSignature
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RetFileImportService_InvalidSignature
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RetFileImportService_InvalidSignature
         		{
         			get
         			{
@@ -1383,7 +1383,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RetFileImportService_SchemaValidationFailed
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RetFileImportService_SchemaValidationFailed
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RetFileImportService_SchemaValidationFailed
         		{
         			get
         			{
@@ -1394,7 +1394,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RetFileImportService_SignatureCheckFailed
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RetFileImportService_SignatureCheckFailed
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RetFileImportService_SignatureCheckFailed
         		{
         			get
         			{
@@ -1405,7 +1405,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexFile_UnsupportedDetectorIndex
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexFile_UnsupportedDetectorIndex
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFile_UnsupportedDetectorIndex
         		{
         			get
         			{
@@ -1416,7 +1416,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexFile_UnsupportedSourceIndex
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexFile_UnsupportedSourceIndex
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFile_UnsupportedSourceIndex
         		{
         			get
         			{
@@ -1427,7 +1427,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexFileExportService_Canceled
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileExportService_Canceled
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileExportService_Canceled
         		{
         			get
         			{
@@ -1438,7 +1438,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexFileExportService_ChannelKeyNotFound
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileExportService_ChannelKeyNotFound
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileExportService_ChannelKeyNotFound
         		{
         			get
         			{
@@ -1449,7 +1449,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexFileExportService_Error
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileExportService_Error
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileExportService_Error
         		{
         			get
         			{
@@ -1460,7 +1460,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexFileExportService_NoExperiment
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileExportService_NoExperiment
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileExportService_NoExperiment
         		{
         			get
         			{
@@ -1471,7 +1471,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexFileImport_InvalidExperimentCreated
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileImport_InvalidExperimentCreated
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileImport_InvalidExperimentCreated
         		{
         			get
         			{
@@ -1482,7 +1482,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexFileImport_UnknownRotorTypeDetected
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileImport_UnknownRotorTypeDetected
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileImport_UnknownRotorTypeDetected
         		{
         			get
         			{
@@ -1493,7 +1493,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexToExperimentTransformer_InvalidXmlFile_msg
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexToExperimentTransformer_InvalidXmlFile_msg
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexToExperimentTransformer_InvalidXmlFile_msg
         		{
         			get
         			{
@@ -1504,7 +1504,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexToExperimentTransformer_RexColorChannelsDoNotMatch_msg
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexToExperimentTransformer_RexColorChannelsDoNotMatch_msg
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexToExperimentTransformer_RexColorChannelsDoNotMatch_msg
         		{
         			get
         			{
@@ -1515,7 +1515,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexToExperimentTransformer_RexContentPluginMissing_msg
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexToExperimentTransformer_RexContentPluginMissing_msg
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexToExperimentTransformer_RexContentPluginMissing_msg
         		{
         			get
         			{
@@ -1526,7 +1526,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexToExperimentTransformer_RexFileSampleArrangementMismatch_msg
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexToExperimentTransformer_RexFileSampleArrangementMismatch_msg
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexToExperimentTransformer_RexFileSampleArrangementMismatch_msg
         		{
         			get
         			{
@@ -1537,7 +1537,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexToExperimentTransformer_RexFileSamplesCheckExceedsRotor_msg
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexToExperimentTransformer_RexFileSamplesCheckExceedsRotor_msg
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexToExperimentTransformer_RexFileSamplesCheckExceedsRotor_msg
         		{
         			get
         			{
@@ -1548,7 +1548,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexToExperimentTransformer_RexFileSignatureInvalid_msg
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexToExperimentTransformer_RexFileSignatureInvalid_msg
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexToExperimentTransformer_RexFileSignatureInvalid_msg
         		{
         			get
         			{
@@ -1559,7 +1559,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RexToExperimentTransformer_ThermoProfileDontMatch_msg
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexToExperimentTransformer_ThermoProfileDontMatch_msg
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexToExperimentTransformer_ThermoProfileDontMatch_msg
         		{
         			get
         			{
@@ -1570,7 +1570,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RGAMExportService_ExportFailed_ExceptionOccured
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RGAMExportService_ExportFailed_ExceptionOccured
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RGAMExportService_ExportFailed_ExceptionOccured
         		{
         			get
         			{
@@ -1581,7 +1581,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RunProfileCompatibilityCheck_NotCyclingCompatible
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileCompatibilityCheck_NotCyclingCompatible
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileCompatibilityCheck_NotCyclingCompatible
         		{
         			get
         			{
@@ -1592,7 +1592,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key RunProfileCompatibilityCheck_UnsupportedRunProfileEntryType
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileCompatibilityCheck_UnsupportedRunProfileEntryType
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileCompatibilityCheck_UnsupportedRunProfileEntryType
         		{
         			get
         			{
@@ -1603,7 +1603,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key SignatureValidation_exc
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SignatureValidation_exc
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SignatureValidation_exc
         		{
         			get
         			{
@@ -1614,7 +1614,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key SignerService_FailedReadingFile
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SignerService_FailedReadingFile
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SignerService_FailedReadingFile
         		{
         			get
         			{
@@ -1625,7 +1625,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key SignerService_FailedReadingFile_NoUTF8
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SignerService_FailedReadingFile_NoUTF8
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SignerService_FailedReadingFile_NoUTF8
         		{
         			get
         			{
@@ -1636,7 +1636,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key SignerService_FailedSignatureValidation
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SignerService_FailedSignatureValidation
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SignerService_FailedSignatureValidation
         		{
         			get
         			{
@@ -1647,7 +1647,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key UnauthorisedAccess_exc
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey UnauthorisedAccess_exc
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey UnauthorisedAccess_exc
         		{
         			get
         			{
@@ -1658,7 +1658,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key UnexpectedFileIOError_exc
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey UnexpectedFileIOError_exc
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey UnexpectedFileIOError_exc
         		{
         			get
         			{
@@ -1669,7 +1669,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key UnsupportedOperation_exc
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey UnsupportedOperation_exc
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey UnsupportedOperation_exc
         		{
         			get
         			{
@@ -1680,7 +1680,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key XmlSerializationService_FileNotExist
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_FileNotExist
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_FileNotExist
         		{
         			get
         			{
@@ -1691,7 +1691,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key XmlSerializationService_ElvarelAssemblyVersionDoesNotMatch
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_ElvarelAssemblyVersionDoesNotMatch
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_ElvarelAssemblyVersionDoesNotMatch
         		{
         			get
         			{
@@ -1702,7 +1702,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key XmlSerializationService_InvalidFilePath
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_InvalidFilePath
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_InvalidFilePath
         		{
         			get
         			{
@@ -1713,7 +1713,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key XmlSerializationService_InvalidSignature
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_InvalidSignature
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_InvalidSignature
         		{
         			get
         			{
@@ -1724,7 +1724,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key XmlSerializationService_PathStringTooLong
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_PathStringTooLong
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_PathStringTooLong
         		{
         			get
         			{
@@ -1735,7 +1735,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key XmlSerializationService_ResourceInvalidFormat
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_ResourceInvalidFormat
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_ResourceInvalidFormat
         		{
         			get
         			{
@@ -1746,7 +1746,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key XmlSerializationService_UnauthorisedAccess
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_UnauthorisedAccess
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_UnauthorisedAccess
         		{
         			get
         			{
@@ -1757,7 +1757,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key XmlSerializationService_UnexpectedFileIOError
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_UnexpectedFileIOError
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_UnexpectedFileIOError
         		{
         			get
         			{
@@ -1768,7 +1768,7 @@ namespace Elvarel.Infrastructure.Resources
         		/// <summary>
         		///	Message Key XmlSerializationService_UnsupportedOperation
         		/// </summary>
-        		public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_UnsupportedOperation
+        		public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey XmlSerializationService_UnsupportedOperation
         		{
         			get
         			{
@@ -1781,74 +1781,74 @@ namespace Elvarel.Infrastructure.Resources
             /// </summary>
             static MessageKeys()
             {
-                _AssayProfile_EluateVolumeMinMaxLimit = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfile_EluateVolumeMinMaxLimit", 0x0002E692);
-                _AssayProfile_EluateVolumeRequired = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfile_EluateVolumeRequired", 0x0002E693);
-                _AssayProfile_ProfileMaintenanceVersionLimit = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfile_ProfileMaintenanceVersionLimit", 0x0002E68D);
-                _AssayProfile_ProfileMajorVersionLimit = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfile_ProfileMajorVersionLimit", 0x0002E68E);
-                _AssayProfile_ProfileMinorVersionLimit = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfile_ProfileMinorVersionLimit", 0x0002E68F);
-                _AssayProfile_SampleVolumeMinMaxLimit = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfile_SampleVolumeMinMaxLimit", 0x0002E690);
-                _AssayProfile_SampleVolumeRequired = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfile_SampleVolumeRequired", 0x0002E691);
-                _AssayProfileEditor_ProfileMaintenanceVersion_InputStringFormat = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfileEditor_ProfileMaintenanceVersion_InputStringFormat", 0x0002E694);
-                _AssayProfileEditor_ProfileMajorVersion_InputStringFormat = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfileEditor_ProfileMajorVersion_InputStringFormat", 0x0002E695);
-                _AssayProfileEditor_ProfileMinorVersion_InputStringFormat = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfileEditor_ProfileMinorVersion_InputStringFormat", 0x0002E696);
-                _CannotFindApplicationId_exc = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "CannotFindApplicationId_exc", 0x0002E630);
-                _CannotReadApplicationId_exc = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "CannotReadApplicationId_exc", 0x0002E631);
-                _CannotWriteApplicationId_exc = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "CannotWriteApplicationId_exc", 0x0002E632);
-                _Enum_InstrumentState_Loaded_ctl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "Enum_InstrumentState_Loaded_ctl", 0x0002E633);
-                _Enum_InstrumentState_RunComplete_ctl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "Enum_InstrumentState_RunComplete_ctl", 0x0002E634);
-                _ExperimentRemoved_msg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "ExperimentRemoved_msg", 0x0002E637);
-                _FileNotExist_exc = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "FileNotExist_exc", 0x0002E63F);
-                _Inconsistent_RunProfile_msg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "Inconsistent_RunProfile_msg", 0x0002E6EB);
-                _InvalidFilePath_exc = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "InvalidFilePath_exc", 0x0002E641);
-                _InvalidLicenseFile_ErrorCaption = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "InvalidLicenseFile_ErrorCaption", 0x0002E63A);
-                _LicenseFile_ErrorCaption = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "LicenseFile_ErrorCaption", 0x0002E63B);
-                _LicenseFile_Expire = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "LicenseFile_Expire", 0x0002E63D);
-                _LicenseFile_Expired = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "LicenseFile_Expired", 0x0002E63E);
-                _LicenseFile_Invalid = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "LicenseFile_Invalid", 0x0002E63C);
-                _LicenseFile_NotExist = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "LicenseFile_NotExist", 0x0002E639);
-                _PathStringTooLong_exc = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "PathStringTooLong_exc", 0x0002E642);
-                _ReportViewer_FailedToLaunchApplication = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "ReportViewer_FailedToLaunchApplication", 0x0002E6D3);
-                _ReportViewer_InvalidFile = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "ReportViewer_InvalidFile", 0x0002E6D2);
-                _ResourceInvalidFormat_exc = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "ResourceInvalidFormat_exc", 0x0002E643);
-                _RetFileImportService_DetailedSchemaValidationFailed = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RetFileImportService_DetailedSchemaValidationFailed", 0x0002E675);
-                _RetFileImportService_FailedReadingFile = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RetFileImportService_FailedReadingFile", 0x0002E676);
-                _RetFileImportService_InvalidSignature = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RetFileImportService_InvalidSignature", 0x0002E677);
-                _RetFileImportService_SchemaValidationFailed = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RetFileImportService_SchemaValidationFailed", 0x0002E678);
-                _RetFileImportService_SignatureCheckFailed = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RetFileImportService_SignatureCheckFailed", 0x0002E679);
-                _RexFile_UnsupportedDetectorIndex = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFile_UnsupportedDetectorIndex", 0x0002E640);
-                _RexFile_UnsupportedSourceIndex = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFile_UnsupportedSourceIndex", 0x0002E644);
-                _RexFileExportService_Canceled = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFileExportService_Canceled", 0x0002E635);
-                _RexFileExportService_ChannelKeyNotFound = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFileExportService_ChannelKeyNotFound", 0x0002E636);
-                _RexFileExportService_Error = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFileExportService_Error", 0x0002E647);
-                _RexFileExportService_NoExperiment = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFileExportService_NoExperiment", 0x0002E64C);
-                _RexFileImport_InvalidExperimentCreated = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFileImport_InvalidExperimentCreated", 0x0002E64F);
-                _RexFileImport_UnknownRotorTypeDetected = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFileImport_UnknownRotorTypeDetected", 0x0002E650);
-                _RexToExperimentTransformer_InvalidXmlFile_msg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexToExperimentTransformer_InvalidXmlFile_msg", 0x0002E6F3);
-                _RexToExperimentTransformer_RexColorChannelsDoNotMatch_msg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexToExperimentTransformer_RexColorChannelsDoNotMatch_msg", 0x0002E6F5);
-                _RexToExperimentTransformer_RexContentPluginMissing_msg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexToExperimentTransformer_RexContentPluginMissing_msg", 0x0002E6F9);
-                _RexToExperimentTransformer_RexFileSampleArrangementMismatch_msg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexToExperimentTransformer_RexFileSampleArrangementMismatch_msg", 0x0002E6F4);
-                _RexToExperimentTransformer_RexFileSamplesCheckExceedsRotor_msg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexToExperimentTransformer_RexFileSamplesCheckExceedsRotor_msg", 0x0002E6F8);
-                _RexToExperimentTransformer_RexFileSignatureInvalid_msg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexToExperimentTransformer_RexFileSignatureInvalid_msg", 0x0002E6F2);
-                _RexToExperimentTransformer_ThermoProfileDontMatch_msg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexToExperimentTransformer_ThermoProfileDontMatch_msg", 0x0002E6F7);
-                _RGAMExportService_ExportFailed_ExceptionOccured = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RGAMExportService_ExportFailed_ExceptionOccured", 0x0002E6FD);
-                _RunProfileCompatibilityCheck_NotCyclingCompatible = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RunProfileCompatibilityCheck_NotCyclingCompatible", 0x0002E6FF);
-                _RunProfileCompatibilityCheck_UnsupportedRunProfileEntryType = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RunProfileCompatibilityCheck_UnsupportedRunProfileEntryType", 0x0002E700);
-                _SignatureValidation_exc = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "SignatureValidation_exc", 0x0002E652);
-                _SignerService_FailedReadingFile = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "SignerService_FailedReadingFile", 0x0002E653);
-                _SignerService_FailedReadingFile_NoUTF8 = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "SignerService_FailedReadingFile_NoUTF8", 0x0002E638);
-                _SignerService_FailedSignatureValidation = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "SignerService_FailedSignatureValidation", 0x0002E654);
-                _UnauthorisedAccess_exc = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "UnauthorisedAccess_exc", 0x0002E656);
-                _UnexpectedFileIOError_exc = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "UnexpectedFileIOError_exc", 0x0002E657);
-                _UnsupportedOperation_exc = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "UnsupportedOperation_exc", 0x0002E658);
-                _XmlSerializationService_FileNotExist = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_FileNotExist", 0x0002E65D);
-                _XmlSerializationService_ElvarelAssemblyVersionDoesNotMatch = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_ElvarelAssemblyVersionDoesNotMatch", 0x0002E673);
-                _XmlSerializationService_InvalidFilePath = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_InvalidFilePath", 0x0002E661);
-                _XmlSerializationService_InvalidSignature = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_InvalidSignature", 0x0002E663);
-                _XmlSerializationService_PathStringTooLong = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_PathStringTooLong", 0x0002E665);
-                _XmlSerializationService_ResourceInvalidFormat = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_ResourceInvalidFormat", 0x0002E666);
-                _XmlSerializationService_UnauthorisedAccess = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_UnauthorisedAccess", 0x0002E667);
-                _XmlSerializationService_UnexpectedFileIOError = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_UnexpectedFileIOError", 0x0002E668);
-                _XmlSerializationService_UnsupportedOperation = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_UnsupportedOperation", 0x0002E669);
+                _AssayProfile_EluateVolumeMinMaxLimit = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfile_EluateVolumeMinMaxLimit", 0x0002E692);
+                _AssayProfile_EluateVolumeRequired = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfile_EluateVolumeRequired", 0x0002E693);
+                _AssayProfile_ProfileMaintenanceVersionLimit = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfile_ProfileMaintenanceVersionLimit", 0x0002E68D);
+                _AssayProfile_ProfileMajorVersionLimit = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfile_ProfileMajorVersionLimit", 0x0002E68E);
+                _AssayProfile_ProfileMinorVersionLimit = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfile_ProfileMinorVersionLimit", 0x0002E68F);
+                _AssayProfile_SampleVolumeMinMaxLimit = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfile_SampleVolumeMinMaxLimit", 0x0002E690);
+                _AssayProfile_SampleVolumeRequired = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfile_SampleVolumeRequired", 0x0002E691);
+                _AssayProfileEditor_ProfileMaintenanceVersion_InputStringFormat = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfileEditor_ProfileMaintenanceVersion_InputStringFormat", 0x0002E694);
+                _AssayProfileEditor_ProfileMajorVersion_InputStringFormat = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfileEditor_ProfileMajorVersion_InputStringFormat", 0x0002E695);
+                _AssayProfileEditor_ProfileMinorVersion_InputStringFormat = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "AssayProfileEditor_ProfileMinorVersion_InputStringFormat", 0x0002E696);
+                _CannotFindApplicationId_exc = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "CannotFindApplicationId_exc", 0x0002E630);
+                _CannotReadApplicationId_exc = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "CannotReadApplicationId_exc", 0x0002E631);
+                _CannotWriteApplicationId_exc = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "CannotWriteApplicationId_exc", 0x0002E632);
+                _Enum_InstrumentState_Loaded_ctl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "Enum_InstrumentState_Loaded_ctl", 0x0002E633);
+                _Enum_InstrumentState_RunComplete_ctl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "Enum_InstrumentState_RunComplete_ctl", 0x0002E634);
+                _ExperimentRemoved_msg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "ExperimentRemoved_msg", 0x0002E637);
+                _FileNotExist_exc = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "FileNotExist_exc", 0x0002E63F);
+                _Inconsistent_RunProfile_msg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "Inconsistent_RunProfile_msg", 0x0002E6EB);
+                _InvalidFilePath_exc = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "InvalidFilePath_exc", 0x0002E641);
+                _InvalidLicenseFile_ErrorCaption = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "InvalidLicenseFile_ErrorCaption", 0x0002E63A);
+                _LicenseFile_ErrorCaption = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "LicenseFile_ErrorCaption", 0x0002E63B);
+                _LicenseFile_Expire = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "LicenseFile_Expire", 0x0002E63D);
+                _LicenseFile_Expired = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "LicenseFile_Expired", 0x0002E63E);
+                _LicenseFile_Invalid = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "LicenseFile_Invalid", 0x0002E63C);
+                _LicenseFile_NotExist = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "LicenseFile_NotExist", 0x0002E639);
+                _PathStringTooLong_exc = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "PathStringTooLong_exc", 0x0002E642);
+                _ReportViewer_FailedToLaunchApplication = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "ReportViewer_FailedToLaunchApplication", 0x0002E6D3);
+                _ReportViewer_InvalidFile = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "ReportViewer_InvalidFile", 0x0002E6D2);
+                _ResourceInvalidFormat_exc = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "ResourceInvalidFormat_exc", 0x0002E643);
+                _RetFileImportService_DetailedSchemaValidationFailed = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RetFileImportService_DetailedSchemaValidationFailed", 0x0002E675);
+                _RetFileImportService_FailedReadingFile = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RetFileImportService_FailedReadingFile", 0x0002E676);
+                _RetFileImportService_InvalidSignature = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RetFileImportService_InvalidSignature", 0x0002E677);
+                _RetFileImportService_SchemaValidationFailed = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RetFileImportService_SchemaValidationFailed", 0x0002E678);
+                _RetFileImportService_SignatureCheckFailed = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RetFileImportService_SignatureCheckFailed", 0x0002E679);
+                _RexFile_UnsupportedDetectorIndex = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFile_UnsupportedDetectorIndex", 0x0002E640);
+                _RexFile_UnsupportedSourceIndex = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFile_UnsupportedSourceIndex", 0x0002E644);
+                _RexFileExportService_Canceled = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFileExportService_Canceled", 0x0002E635);
+                _RexFileExportService_ChannelKeyNotFound = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFileExportService_ChannelKeyNotFound", 0x0002E636);
+                _RexFileExportService_Error = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFileExportService_Error", 0x0002E647);
+                _RexFileExportService_NoExperiment = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFileExportService_NoExperiment", 0x0002E64C);
+                _RexFileImport_InvalidExperimentCreated = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFileImport_InvalidExperimentCreated", 0x0002E64F);
+                _RexFileImport_UnknownRotorTypeDetected = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexFileImport_UnknownRotorTypeDetected", 0x0002E650);
+                _RexToExperimentTransformer_InvalidXmlFile_msg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexToExperimentTransformer_InvalidXmlFile_msg", 0x0002E6F3);
+                _RexToExperimentTransformer_RexColorChannelsDoNotMatch_msg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexToExperimentTransformer_RexColorChannelsDoNotMatch_msg", 0x0002E6F5);
+                _RexToExperimentTransformer_RexContentPluginMissing_msg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexToExperimentTransformer_RexContentPluginMissing_msg", 0x0002E6F9);
+                _RexToExperimentTransformer_RexFileSampleArrangementMismatch_msg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexToExperimentTransformer_RexFileSampleArrangementMismatch_msg", 0x0002E6F4);
+                _RexToExperimentTransformer_RexFileSamplesCheckExceedsRotor_msg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexToExperimentTransformer_RexFileSamplesCheckExceedsRotor_msg", 0x0002E6F8);
+                _RexToExperimentTransformer_RexFileSignatureInvalid_msg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexToExperimentTransformer_RexFileSignatureInvalid_msg", 0x0002E6F2);
+                _RexToExperimentTransformer_ThermoProfileDontMatch_msg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RexToExperimentTransformer_ThermoProfileDontMatch_msg", 0x0002E6F7);
+                _RGAMExportService_ExportFailed_ExceptionOccured = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RGAMExportService_ExportFailed_ExceptionOccured", 0x0002E6FD);
+                _RunProfileCompatibilityCheck_NotCyclingCompatible = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RunProfileCompatibilityCheck_NotCyclingCompatible", 0x0002E6FF);
+                _RunProfileCompatibilityCheck_UnsupportedRunProfileEntryType = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "RunProfileCompatibilityCheck_UnsupportedRunProfileEntryType", 0x0002E700);
+                _SignatureValidation_exc = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "SignatureValidation_exc", 0x0002E652);
+                _SignerService_FailedReadingFile = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "SignerService_FailedReadingFile", 0x0002E653);
+                _SignerService_FailedReadingFile_NoUTF8 = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "SignerService_FailedReadingFile_NoUTF8", 0x0002E638);
+                _SignerService_FailedSignatureValidation = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "SignerService_FailedSignatureValidation", 0x0002E654);
+                _UnauthorisedAccess_exc = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "UnauthorisedAccess_exc", 0x0002E656);
+                _UnexpectedFileIOError_exc = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "UnexpectedFileIOError_exc", 0x0002E657);
+                _UnsupportedOperation_exc = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "UnsupportedOperation_exc", 0x0002E658);
+                _XmlSerializationService_FileNotExist = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_FileNotExist", 0x0002E65D);
+                _XmlSerializationService_ElvarelAssemblyVersionDoesNotMatch = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_ElvarelAssemblyVersionDoesNotMatch", 0x0002E673);
+                _XmlSerializationService_InvalidFilePath = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_InvalidFilePath", 0x0002E661);
+                _XmlSerializationService_InvalidSignature = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_InvalidSignature", 0x0002E663);
+                _XmlSerializationService_PathStringTooLong = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_PathStringTooLong", 0x0002E665);
+                _XmlSerializationService_ResourceInvalidFormat = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_ResourceInvalidFormat", 0x0002E666);
+                _XmlSerializationService_UnauthorisedAccess = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_UnauthorisedAccess", 0x0002E667);
+                _XmlSerializationService_UnexpectedFileIOError = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_UnexpectedFileIOError", 0x0002E668);
+                _XmlSerializationService_UnsupportedOperation = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, "XmlSerializationService_UnsupportedOperation", 0x0002E669);
             }
         }
     }

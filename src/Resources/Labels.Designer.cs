@@ -957,73 +957,73 @@ namespace Elvarel.Infrastructure.Resources {
         /// </summary>
         public class MessageKeys {
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _assayNameAndVersion_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _assayProfileTester_Approval_PlotsAndInformation_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _assayProfileTester_Approval_Results_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _closed;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _elvarelSoftwareEditionConfigurationSection_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _lbl_Column;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _lbl_HexCode;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _lbl_HexColorCode;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _lbl_Image;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _lbl_Label;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _lbl_PageBreak;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _lbl_QiaReportDataField;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _lbl_QiaReportLine;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _lbl_QiaReportRectangle;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _lbl_QiaReportTable;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _licensingConfigurationSection_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _qiagenVersion_VersionNumberSeparator;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _rexFileImport_GeneratedAssay;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _rexFileImport_GeneratedTargetName;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutoGainMaxAccepted_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutoGainMaxFluorescence_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutoGainMinAccepted_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutoGainMinFluorescence_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutoGainTubePosition_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutomaticGainControl_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutomaticGainControlMode_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutomaticGainControlMode1_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutomaticGainControlMode2_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutomaticGainControlModeNone_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_Channel_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_ChannelAutoGainSettings_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_Channels_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_CyclingEntry_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_CyclingEntryRepitions_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_CyclingStep_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_CyclingStepLongRangeCycles_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_CyclingStepLongRangeTime_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_CyclingStepTouchdownCycles_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_CyclingStepTouchdownDegrees_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_Detector_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_Duration_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_DurationUnit_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_HoldEntry_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_HoldEntryDenature_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_HoldEntryDenatureFalse_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_HoldEntryDenatureTrue_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_IsGainOptimization_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_MaximumSampleTarget_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_MeltEntry_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_MeltEntryEndTemperature_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_MeltEntryHoldTime_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_MeltEntryKeepLedOn_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_MeltEntryStartTemperature_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_MeltEntryTemperatureSteps_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_NoChannelSetupName;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_PredefinedGain_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_Source_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_Temperature_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_TemperatureProfiles_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_TemperatureUnit_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _targetProfile_UnnamedTarget_lbl;
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _userDefinedTest;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayNameAndVersion_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayProfileTester_Approval_PlotsAndInformation_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayProfileTester_Approval_Results_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _closed;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _elvarelSoftwareEditionConfigurationSection_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _lbl_Column;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _lbl_HexCode;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _lbl_HexColorCode;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _lbl_Image;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _lbl_Label;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _lbl_PageBreak;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _lbl_QiaReportDataField;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _lbl_QiaReportLine;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _lbl_QiaReportRectangle;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _lbl_QiaReportTable;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _licensingConfigurationSection_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _qiagenVersion_VersionNumberSeparator;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _rexFileImport_GeneratedAssay;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _rexFileImport_GeneratedTargetName;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutoGainMaxAccepted_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutoGainMaxFluorescence_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutoGainMinAccepted_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutoGainMinFluorescence_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutoGainTubePosition_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutomaticGainControl_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutomaticGainControlMode_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutomaticGainControlMode1_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutomaticGainControlMode2_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_AutomaticGainControlModeNone_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_Channel_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_ChannelAutoGainSettings_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_Channels_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_CyclingEntry_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_CyclingEntryRepitions_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_CyclingStep_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_CyclingStepLongRangeCycles_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_CyclingStepLongRangeTime_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_CyclingStepTouchdownCycles_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_CyclingStepTouchdownDegrees_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_Detector_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_Duration_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_DurationUnit_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_HoldEntry_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_HoldEntryDenature_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_HoldEntryDenatureFalse_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_HoldEntryDenatureTrue_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_IsGainOptimization_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_MaximumSampleTarget_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_MeltEntry_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_MeltEntryEndTemperature_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_MeltEntryHoldTime_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_MeltEntryKeepLedOn_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_MeltEntryStartTemperature_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_MeltEntryTemperatureSteps_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_NoChannelSetupName;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_PredefinedGain_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_Source_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_Temperature_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_TemperatureProfiles_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _runProfileTreeViewItem_TemperatureUnit_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _targetProfile_UnnamedTarget_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _userDefinedTest;
             
             /// <summary>
             ///   Returns the a resource key for looking up the localized AssayNameAndVersion_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayNameAndVersion_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayNameAndVersion_lbl {
                 get {
                     return _assayNameAndVersion_lbl;
                 }
@@ -1032,7 +1032,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized AssayProfileTester_Approval_PlotsAndInformation_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfileTester_Approval_PlotsAndInformation_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayProfileTester_Approval_PlotsAndInformation_lbl {
                 get {
                     return _assayProfileTester_Approval_PlotsAndInformation_lbl;
                 }
@@ -1041,7 +1041,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized AssayProfileTester_Approval_Results_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfileTester_Approval_Results_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayProfileTester_Approval_Results_lbl {
                 get {
                     return _assayProfileTester_Approval_Results_lbl;
                 }
@@ -1050,7 +1050,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized Closed string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Closed {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Closed {
                 get {
                     return _closed;
                 }
@@ -1059,7 +1059,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized ElvarelSoftwareEditionConfigurationSection_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey ElvarelSoftwareEditionConfigurationSection_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey ElvarelSoftwareEditionConfigurationSection_lbl {
                 get {
                     return _elvarelSoftwareEditionConfigurationSection_lbl;
                 }
@@ -1068,7 +1068,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized lbl_Column string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey lbl_Column {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey lbl_Column {
                 get {
                     return _lbl_Column;
                 }
@@ -1077,7 +1077,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized lbl_HexCode string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey lbl_HexCode {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey lbl_HexCode {
                 get {
                     return _lbl_HexCode;
                 }
@@ -1086,7 +1086,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized lbl_HexColorCode string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey lbl_HexColorCode {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey lbl_HexColorCode {
                 get {
                     return _lbl_HexColorCode;
                 }
@@ -1095,7 +1095,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized lbl_Image string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey lbl_Image {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey lbl_Image {
                 get {
                     return _lbl_Image;
                 }
@@ -1104,7 +1104,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized lbl_Label string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey lbl_Label {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey lbl_Label {
                 get {
                     return _lbl_Label;
                 }
@@ -1113,7 +1113,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized lbl_PageBreak string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey lbl_PageBreak {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey lbl_PageBreak {
                 get {
                     return _lbl_PageBreak;
                 }
@@ -1122,7 +1122,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized lbl_QiaReportDataField string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey lbl_QiaReportDataField {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey lbl_QiaReportDataField {
                 get {
                     return _lbl_QiaReportDataField;
                 }
@@ -1131,7 +1131,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized lbl_QiaReportLine string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey lbl_QiaReportLine {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey lbl_QiaReportLine {
                 get {
                     return _lbl_QiaReportLine;
                 }
@@ -1140,7 +1140,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized lbl_QiaReportRectangle string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey lbl_QiaReportRectangle {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey lbl_QiaReportRectangle {
                 get {
                     return _lbl_QiaReportRectangle;
                 }
@@ -1149,7 +1149,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized lbl_QiaReportTable string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey lbl_QiaReportTable {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey lbl_QiaReportTable {
                 get {
                     return _lbl_QiaReportTable;
                 }
@@ -1158,7 +1158,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized LicensingConfigurationSection_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey LicensingConfigurationSection_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey LicensingConfigurationSection_lbl {
                 get {
                     return _licensingConfigurationSection_lbl;
                 }
@@ -1167,7 +1167,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized QiagenVersion_VersionNumberSeparator string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey QiagenVersion_VersionNumberSeparator {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey QiagenVersion_VersionNumberSeparator {
                 get {
                     return _qiagenVersion_VersionNumberSeparator;
                 }
@@ -1176,7 +1176,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RexFileImport_GeneratedAssay string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileImport_GeneratedAssay {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileImport_GeneratedAssay {
                 get {
                     return _rexFileImport_GeneratedAssay;
                 }
@@ -1185,7 +1185,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RexFileImport_GeneratedTargetName string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileImport_GeneratedTargetName {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileImport_GeneratedTargetName {
                 get {
                     return _rexFileImport_GeneratedTargetName;
                 }
@@ -1194,7 +1194,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_AutoGainMaxAccepted_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutoGainMaxAccepted_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutoGainMaxAccepted_lbl {
                 get {
                     return _runProfileTreeViewItem_AutoGainMaxAccepted_lbl;
                 }
@@ -1203,7 +1203,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_AutoGainMaxFluorescence_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutoGainMaxFluorescence_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutoGainMaxFluorescence_lbl {
                 get {
                     return _runProfileTreeViewItem_AutoGainMaxFluorescence_lbl;
                 }
@@ -1212,7 +1212,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_AutoGainMinAccepted_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutoGainMinAccepted_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutoGainMinAccepted_lbl {
                 get {
                     return _runProfileTreeViewItem_AutoGainMinAccepted_lbl;
                 }
@@ -1221,7 +1221,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_AutoGainMinFluorescence_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutoGainMinFluorescence_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutoGainMinFluorescence_lbl {
                 get {
                     return _runProfileTreeViewItem_AutoGainMinFluorescence_lbl;
                 }
@@ -1230,7 +1230,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_AutoGainTubePosition_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutoGainTubePosition_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutoGainTubePosition_lbl {
                 get {
                     return _runProfileTreeViewItem_AutoGainTubePosition_lbl;
                 }
@@ -1239,7 +1239,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_AutomaticGainControl_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutomaticGainControl_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutomaticGainControl_lbl {
                 get {
                     return _runProfileTreeViewItem_AutomaticGainControl_lbl;
                 }
@@ -1248,7 +1248,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_AutomaticGainControlMode_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutomaticGainControlMode_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutomaticGainControlMode_lbl {
                 get {
                     return _runProfileTreeViewItem_AutomaticGainControlMode_lbl;
                 }
@@ -1257,7 +1257,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_AutomaticGainControlMode1_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutomaticGainControlMode1_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutomaticGainControlMode1_lbl {
                 get {
                     return _runProfileTreeViewItem_AutomaticGainControlMode1_lbl;
                 }
@@ -1266,7 +1266,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_AutomaticGainControlMode2_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutomaticGainControlMode2_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutomaticGainControlMode2_lbl {
                 get {
                     return _runProfileTreeViewItem_AutomaticGainControlMode2_lbl;
                 }
@@ -1275,7 +1275,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_AutomaticGainControlModeNone_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutomaticGainControlModeNone_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_AutomaticGainControlModeNone_lbl {
                 get {
                     return _runProfileTreeViewItem_AutomaticGainControlModeNone_lbl;
                 }
@@ -1284,7 +1284,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_Channel_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_Channel_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_Channel_lbl {
                 get {
                     return _runProfileTreeViewItem_Channel_lbl;
                 }
@@ -1293,7 +1293,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_ChannelAutoGainSettings_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_ChannelAutoGainSettings_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_ChannelAutoGainSettings_lbl {
                 get {
                     return _runProfileTreeViewItem_ChannelAutoGainSettings_lbl;
                 }
@@ -1302,7 +1302,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_Channels_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_Channels_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_Channels_lbl {
                 get {
                     return _runProfileTreeViewItem_Channels_lbl;
                 }
@@ -1311,7 +1311,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_CyclingEntry_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_CyclingEntry_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_CyclingEntry_lbl {
                 get {
                     return _runProfileTreeViewItem_CyclingEntry_lbl;
                 }
@@ -1320,7 +1320,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_CyclingEntryRepitions_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_CyclingEntryRepitions_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_CyclingEntryRepitions_lbl {
                 get {
                     return _runProfileTreeViewItem_CyclingEntryRepitions_lbl;
                 }
@@ -1329,7 +1329,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_CyclingStep_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_CyclingStep_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_CyclingStep_lbl {
                 get {
                     return _runProfileTreeViewItem_CyclingStep_lbl;
                 }
@@ -1338,7 +1338,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_CyclingStepLongRangeCycles_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_CyclingStepLongRangeCycles_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_CyclingStepLongRangeCycles_lbl {
                 get {
                     return _runProfileTreeViewItem_CyclingStepLongRangeCycles_lbl;
                 }
@@ -1347,7 +1347,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_CyclingStepLongRangeTime_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_CyclingStepLongRangeTime_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_CyclingStepLongRangeTime_lbl {
                 get {
                     return _runProfileTreeViewItem_CyclingStepLongRangeTime_lbl;
                 }
@@ -1356,7 +1356,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_CyclingStepTouchdownCycles_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_CyclingStepTouchdownCycles_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_CyclingStepTouchdownCycles_lbl {
                 get {
                     return _runProfileTreeViewItem_CyclingStepTouchdownCycles_lbl;
                 }
@@ -1365,7 +1365,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_CyclingStepTouchdownDegrees_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_CyclingStepTouchdownDegrees_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_CyclingStepTouchdownDegrees_lbl {
                 get {
                     return _runProfileTreeViewItem_CyclingStepTouchdownDegrees_lbl;
                 }
@@ -1374,7 +1374,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_Detector_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_Detector_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_Detector_lbl {
                 get {
                     return _runProfileTreeViewItem_Detector_lbl;
                 }
@@ -1383,7 +1383,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_Duration_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_Duration_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_Duration_lbl {
                 get {
                     return _runProfileTreeViewItem_Duration_lbl;
                 }
@@ -1392,7 +1392,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_DurationUnit_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_DurationUnit_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_DurationUnit_lbl {
                 get {
                     return _runProfileTreeViewItem_DurationUnit_lbl;
                 }
@@ -1401,7 +1401,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_HoldEntry_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_HoldEntry_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_HoldEntry_lbl {
                 get {
                     return _runProfileTreeViewItem_HoldEntry_lbl;
                 }
@@ -1410,7 +1410,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_HoldEntryDenature_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_HoldEntryDenature_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_HoldEntryDenature_lbl {
                 get {
                     return _runProfileTreeViewItem_HoldEntryDenature_lbl;
                 }
@@ -1419,7 +1419,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_HoldEntryDenatureFalse_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_HoldEntryDenatureFalse_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_HoldEntryDenatureFalse_lbl {
                 get {
                     return _runProfileTreeViewItem_HoldEntryDenatureFalse_lbl;
                 }
@@ -1428,7 +1428,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_HoldEntryDenatureTrue_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_HoldEntryDenatureTrue_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_HoldEntryDenatureTrue_lbl {
                 get {
                     return _runProfileTreeViewItem_HoldEntryDenatureTrue_lbl;
                 }
@@ -1437,7 +1437,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_IsGainOptimization_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_IsGainOptimization_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_IsGainOptimization_lbl {
                 get {
                     return _runProfileTreeViewItem_IsGainOptimization_lbl;
                 }
@@ -1446,7 +1446,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_MaximumSampleTarget_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_MaximumSampleTarget_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_MaximumSampleTarget_lbl {
                 get {
                     return _runProfileTreeViewItem_MaximumSampleTarget_lbl;
                 }
@@ -1455,7 +1455,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_MeltEntry_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_MeltEntry_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_MeltEntry_lbl {
                 get {
                     return _runProfileTreeViewItem_MeltEntry_lbl;
                 }
@@ -1464,7 +1464,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_MeltEntryEndTemperature_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_MeltEntryEndTemperature_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_MeltEntryEndTemperature_lbl {
                 get {
                     return _runProfileTreeViewItem_MeltEntryEndTemperature_lbl;
                 }
@@ -1473,7 +1473,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_MeltEntryHoldTime_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_MeltEntryHoldTime_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_MeltEntryHoldTime_lbl {
                 get {
                     return _runProfileTreeViewItem_MeltEntryHoldTime_lbl;
                 }
@@ -1482,7 +1482,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_MeltEntryKeepLedOn_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_MeltEntryKeepLedOn_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_MeltEntryKeepLedOn_lbl {
                 get {
                     return _runProfileTreeViewItem_MeltEntryKeepLedOn_lbl;
                 }
@@ -1491,7 +1491,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_MeltEntryStartTemperature_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_MeltEntryStartTemperature_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_MeltEntryStartTemperature_lbl {
                 get {
                     return _runProfileTreeViewItem_MeltEntryStartTemperature_lbl;
                 }
@@ -1500,7 +1500,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_MeltEntryTemperatureSteps_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_MeltEntryTemperatureSteps_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_MeltEntryTemperatureSteps_lbl {
                 get {
                     return _runProfileTreeViewItem_MeltEntryTemperatureSteps_lbl;
                 }
@@ -1509,7 +1509,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_NoChannelSetupName string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_NoChannelSetupName {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_NoChannelSetupName {
                 get {
                     return _runProfileTreeViewItem_NoChannelSetupName;
                 }
@@ -1518,7 +1518,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_PredefinedGain_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_PredefinedGain_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_PredefinedGain_lbl {
                 get {
                     return _runProfileTreeViewItem_PredefinedGain_lbl;
                 }
@@ -1527,7 +1527,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_Source_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_Source_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_Source_lbl {
                 get {
                     return _runProfileTreeViewItem_Source_lbl;
                 }
@@ -1536,7 +1536,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_Temperature_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_Temperature_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_Temperature_lbl {
                 get {
                     return _runProfileTreeViewItem_Temperature_lbl;
                 }
@@ -1545,7 +1545,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_TemperatureProfiles_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_TemperatureProfiles_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_TemperatureProfiles_lbl {
                 get {
                     return _runProfileTreeViewItem_TemperatureProfiles_lbl;
                 }
@@ -1554,7 +1554,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized RunProfileTreeViewItem_TemperatureUnit_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_TemperatureUnit_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RunProfileTreeViewItem_TemperatureUnit_lbl {
                 get {
                     return _runProfileTreeViewItem_TemperatureUnit_lbl;
                 }
@@ -1563,7 +1563,7 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized TargetProfile_UnnamedTarget_lbl string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey TargetProfile_UnnamedTarget_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey TargetProfile_UnnamedTarget_lbl {
                 get {
                     return _targetProfile_UnnamedTarget_lbl;
                 }
@@ -1572,75 +1572,75 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             ///   Returns the a resource key for looking up the localized UserDefinedTest string.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey UserDefinedTest {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey UserDefinedTest {
                 get {
                     return _userDefinedTest;
                 }
             }
 
             static MessageKeys() {
-                _assayNameAndVersion_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.AssayNameAndVersion_lbl, 170000);
-                _assayProfileTester_Approval_PlotsAndInformation_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.AssayProfileTester_Approval_PlotsAndInformation_lbl, 170001);
-                _assayProfileTester_Approval_Results_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.AssayProfileTester_Approval_Results_lbl, 170002);
-                _closed = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.Closed, 170003);
-                _elvarelSoftwareEditionConfigurationSection_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.ElvarelSoftwareEditionConfigurationSection_lbl, 170012);
-                _lbl_Column = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_Column, 170061);
-                _lbl_HexCode = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_HexCode, 170062);
-                _lbl_HexColorCode = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_HexColorCode, 170006);
-                _lbl_Image = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_Image, 170055);
-                _lbl_Label = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_Label, 170056);
-                _lbl_PageBreak = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_PageBreak, 170058);
-                _lbl_QiaReportDataField = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_QiaReportDataField, 170054);
-                _lbl_QiaReportLine = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_QiaReportLine, 170057);
-                _lbl_QiaReportRectangle = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_QiaReportRectangle, 170059);
-                _lbl_QiaReportTable = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_QiaReportTable, 170060);
-                _licensingConfigurationSection_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.LicensingConfigurationSection_lbl, 170063);
-                _qiagenVersion_VersionNumberSeparator = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.QiagenVersion_VersionNumberSeparator, 170064);
-                _rexFileImport_GeneratedAssay = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RexFileImport_GeneratedAssay, 170004);
-                _rexFileImport_GeneratedTargetName = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RexFileImport_GeneratedTargetName, 170005);
-                _runProfileTreeViewItem_AutoGainMaxAccepted_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutoGainMaxAccepted_lbl, 170026);
-                _runProfileTreeViewItem_AutoGainMaxFluorescence_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutoGainMaxFluorescence_lbl, 170027);
-                _runProfileTreeViewItem_AutoGainMinAccepted_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutoGainMinAccepted_lbl, 170028);
-                _runProfileTreeViewItem_AutoGainMinFluorescence_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutoGainMinFluorescence_lbl, 170029);
-                _runProfileTreeViewItem_AutoGainTubePosition_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutoGainTubePosition_lbl, 170030);
-                _runProfileTreeViewItem_AutomaticGainControl_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutomaticGainControl_lbl, 170014);
-                _runProfileTreeViewItem_AutomaticGainControlMode_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutomaticGainControlMode_lbl, 170013);
-                _runProfileTreeViewItem_AutomaticGainControlMode1_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutomaticGainControlMode1_lbl, 170016);
-                _runProfileTreeViewItem_AutomaticGainControlMode2_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutomaticGainControlMode2_lbl, 170015);
-                _runProfileTreeViewItem_AutomaticGainControlModeNone_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutomaticGainControlModeNone_lbl, 170017);
-                _runProfileTreeViewItem_Channel_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_Channel_lbl, 170021);
-                _runProfileTreeViewItem_ChannelAutoGainSettings_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_ChannelAutoGainSettings_lbl, 170025);
-                _runProfileTreeViewItem_Channels_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_Channels_lbl, 170019);
-                _runProfileTreeViewItem_CyclingEntry_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_CyclingEntry_lbl, 170048);
-                _runProfileTreeViewItem_CyclingEntryRepitions_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_CyclingEntryRepitions_lbl, 170047);
-                _runProfileTreeViewItem_CyclingStep_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_CyclingStep_lbl, 170053);
-                _runProfileTreeViewItem_CyclingStepLongRangeCycles_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_CyclingStepLongRangeCycles_lbl, 170049);
-                _runProfileTreeViewItem_CyclingStepLongRangeTime_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_CyclingStepLongRangeTime_lbl, 170050);
-                _runProfileTreeViewItem_CyclingStepTouchdownCycles_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_CyclingStepTouchdownCycles_lbl, 170051);
-                _runProfileTreeViewItem_CyclingStepTouchdownDegrees_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_CyclingStepTouchdownDegrees_lbl, 170052);
-                _runProfileTreeViewItem_Detector_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_Detector_lbl, 170022);
-                _runProfileTreeViewItem_Duration_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_Duration_lbl, 170032);
-                _runProfileTreeViewItem_DurationUnit_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_DurationUnit_lbl, 170031);
-                _runProfileTreeViewItem_HoldEntry_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_HoldEntry_lbl, 170036);
-                _runProfileTreeViewItem_HoldEntryDenature_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_HoldEntryDenature_lbl, 170035);
-                _runProfileTreeViewItem_HoldEntryDenatureFalse_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_HoldEntryDenatureFalse_lbl, 170033);
-                _runProfileTreeViewItem_HoldEntryDenatureTrue_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_HoldEntryDenatureTrue_lbl, 170034);
-                _runProfileTreeViewItem_IsGainOptimization_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_IsGainOptimization_lbl, 170037);
-                _runProfileTreeViewItem_MaximumSampleTarget_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_MaximumSampleTarget_lbl, 170038);
-                _runProfileTreeViewItem_MeltEntry_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_MeltEntry_lbl, 170044);
-                _runProfileTreeViewItem_MeltEntryEndTemperature_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_MeltEntryEndTemperature_lbl, 170039);
-                _runProfileTreeViewItem_MeltEntryHoldTime_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_MeltEntryHoldTime_lbl, 170040);
-                _runProfileTreeViewItem_MeltEntryKeepLedOn_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_MeltEntryKeepLedOn_lbl, 170041);
-                _runProfileTreeViewItem_MeltEntryStartTemperature_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_MeltEntryStartTemperature_lbl, 170042);
-                _runProfileTreeViewItem_MeltEntryTemperatureSteps_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_MeltEntryTemperatureSteps_lbl, 170043);
-                _runProfileTreeViewItem_NoChannelSetupName = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_NoChannelSetupName, 170045);
-                _runProfileTreeViewItem_PredefinedGain_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_PredefinedGain_lbl, 170023);
-                _runProfileTreeViewItem_Source_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_Source_lbl, 170024);
-                _runProfileTreeViewItem_Temperature_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_Temperature_lbl, 170018);
-                _runProfileTreeViewItem_TemperatureProfiles_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_TemperatureProfiles_lbl, 170046);
-                _runProfileTreeViewItem_TemperatureUnit_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_TemperatureUnit_lbl, 170020);
-                _targetProfile_UnnamedTarget_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.TargetProfile_UnnamedTarget_lbl, 170007);
-                _userDefinedTest = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.UserDefinedTest, 170008);
+                _assayNameAndVersion_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.AssayNameAndVersion_lbl, 170000);
+                _assayProfileTester_Approval_PlotsAndInformation_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.AssayProfileTester_Approval_PlotsAndInformation_lbl, 170001);
+                _assayProfileTester_Approval_Results_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.AssayProfileTester_Approval_Results_lbl, 170002);
+                _closed = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.Closed, 170003);
+                _elvarelSoftwareEditionConfigurationSection_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.ElvarelSoftwareEditionConfigurationSection_lbl, 170012);
+                _lbl_Column = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_Column, 170061);
+                _lbl_HexCode = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_HexCode, 170062);
+                _lbl_HexColorCode = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_HexColorCode, 170006);
+                _lbl_Image = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_Image, 170055);
+                _lbl_Label = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_Label, 170056);
+                _lbl_PageBreak = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_PageBreak, 170058);
+                _lbl_QiaReportDataField = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_QiaReportDataField, 170054);
+                _lbl_QiaReportLine = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_QiaReportLine, 170057);
+                _lbl_QiaReportRectangle = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_QiaReportRectangle, 170059);
+                _lbl_QiaReportTable = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.lbl_QiaReportTable, 170060);
+                _licensingConfigurationSection_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.LicensingConfigurationSection_lbl, 170063);
+                _qiagenVersion_VersionNumberSeparator = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.QiagenVersion_VersionNumberSeparator, 170064);
+                _rexFileImport_GeneratedAssay = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RexFileImport_GeneratedAssay, 170004);
+                _rexFileImport_GeneratedTargetName = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RexFileImport_GeneratedTargetName, 170005);
+                _runProfileTreeViewItem_AutoGainMaxAccepted_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutoGainMaxAccepted_lbl, 170026);
+                _runProfileTreeViewItem_AutoGainMaxFluorescence_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutoGainMaxFluorescence_lbl, 170027);
+                _runProfileTreeViewItem_AutoGainMinAccepted_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutoGainMinAccepted_lbl, 170028);
+                _runProfileTreeViewItem_AutoGainMinFluorescence_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutoGainMinFluorescence_lbl, 170029);
+                _runProfileTreeViewItem_AutoGainTubePosition_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutoGainTubePosition_lbl, 170030);
+                _runProfileTreeViewItem_AutomaticGainControl_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutomaticGainControl_lbl, 170014);
+                _runProfileTreeViewItem_AutomaticGainControlMode_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutomaticGainControlMode_lbl, 170013);
+                _runProfileTreeViewItem_AutomaticGainControlMode1_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutomaticGainControlMode1_lbl, 170016);
+                _runProfileTreeViewItem_AutomaticGainControlMode2_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutomaticGainControlMode2_lbl, 170015);
+                _runProfileTreeViewItem_AutomaticGainControlModeNone_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_AutomaticGainControlModeNone_lbl, 170017);
+                _runProfileTreeViewItem_Channel_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_Channel_lbl, 170021);
+                _runProfileTreeViewItem_ChannelAutoGainSettings_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_ChannelAutoGainSettings_lbl, 170025);
+                _runProfileTreeViewItem_Channels_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_Channels_lbl, 170019);
+                _runProfileTreeViewItem_CyclingEntry_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_CyclingEntry_lbl, 170048);
+                _runProfileTreeViewItem_CyclingEntryRepitions_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_CyclingEntryRepitions_lbl, 170047);
+                _runProfileTreeViewItem_CyclingStep_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_CyclingStep_lbl, 170053);
+                _runProfileTreeViewItem_CyclingStepLongRangeCycles_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_CyclingStepLongRangeCycles_lbl, 170049);
+                _runProfileTreeViewItem_CyclingStepLongRangeTime_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_CyclingStepLongRangeTime_lbl, 170050);
+                _runProfileTreeViewItem_CyclingStepTouchdownCycles_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_CyclingStepTouchdownCycles_lbl, 170051);
+                _runProfileTreeViewItem_CyclingStepTouchdownDegrees_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_CyclingStepTouchdownDegrees_lbl, 170052);
+                _runProfileTreeViewItem_Detector_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_Detector_lbl, 170022);
+                _runProfileTreeViewItem_Duration_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_Duration_lbl, 170032);
+                _runProfileTreeViewItem_DurationUnit_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_DurationUnit_lbl, 170031);
+                _runProfileTreeViewItem_HoldEntry_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_HoldEntry_lbl, 170036);
+                _runProfileTreeViewItem_HoldEntryDenature_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_HoldEntryDenature_lbl, 170035);
+                _runProfileTreeViewItem_HoldEntryDenatureFalse_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_HoldEntryDenatureFalse_lbl, 170033);
+                _runProfileTreeViewItem_HoldEntryDenatureTrue_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_HoldEntryDenatureTrue_lbl, 170034);
+                _runProfileTreeViewItem_IsGainOptimization_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_IsGainOptimization_lbl, 170037);
+                _runProfileTreeViewItem_MaximumSampleTarget_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_MaximumSampleTarget_lbl, 170038);
+                _runProfileTreeViewItem_MeltEntry_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_MeltEntry_lbl, 170044);
+                _runProfileTreeViewItem_MeltEntryEndTemperature_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_MeltEntryEndTemperature_lbl, 170039);
+                _runProfileTreeViewItem_MeltEntryHoldTime_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_MeltEntryHoldTime_lbl, 170040);
+                _runProfileTreeViewItem_MeltEntryKeepLedOn_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_MeltEntryKeepLedOn_lbl, 170041);
+                _runProfileTreeViewItem_MeltEntryStartTemperature_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_MeltEntryStartTemperature_lbl, 170042);
+                _runProfileTreeViewItem_MeltEntryTemperatureSteps_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_MeltEntryTemperatureSteps_lbl, 170043);
+                _runProfileTreeViewItem_NoChannelSetupName = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_NoChannelSetupName, 170045);
+                _runProfileTreeViewItem_PredefinedGain_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_PredefinedGain_lbl, 170023);
+                _runProfileTreeViewItem_Source_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_Source_lbl, 170024);
+                _runProfileTreeViewItem_Temperature_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_Temperature_lbl, 170018);
+                _runProfileTreeViewItem_TemperatureProfiles_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_TemperatureProfiles_lbl, 170046);
+                _runProfileTreeViewItem_TemperatureUnit_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.RunProfileTreeViewItem_TemperatureUnit_lbl, 170020);
+                _targetProfile_UnnamedTarget_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.TargetProfile_UnnamedTarget_lbl, 170007);
+                _userDefinedTest = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Labels.ResourceManager, global::Elvarel.Infrastructure.Resources.Labels.ResourceNames.UserDefinedTest, 170008);
             }
         }
     }

@@ -264,246 +264,246 @@ namespace Elvarel.Infrastructure.Resources {
         
         public class MessageKeys {
             static MessageKeys() {
-                _assayOutdatedPluginTooltipMsg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Assay_OutdatedPlugin_Tooltip_msg, 830026);
+                _assayOutdatedPluginTooltipMsg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Assay_OutdatedPlugin_Tooltip_msg, 830026);
                 
-                _defaultNameGeneratorAssayShortName = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.DefaultNameGenerator_AssayShortName, 830000);
+                _defaultNameGeneratorAssayShortName = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.DefaultNameGenerator_AssayShortName, 830000);
                 
-                _enumInstrumentStateAbortedCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Aborted_ctl, 830002);
+                _enumInstrumentStateAbortedCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Aborted_ctl, 830002);
                 
-                _enumInstrumentStateAbortedAndOfflineCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_AbortedAndOffline_ctl, 830001);
+                _enumInstrumentStateAbortedAndOfflineCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_AbortedAndOffline_ctl, 830001);
                 
-                _enumInstrumentStateActivatedCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Activated_ctl, 830003);
+                _enumInstrumentStateActivatedCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Activated_ctl, 830003);
                 
-                _enumInstrumentStateConnectedCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Connected_ctl, 830004);
+                _enumInstrumentStateConnectedCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Connected_ctl, 830004);
                 
-                _enumInstrumentStateErrorCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Error_ctl, 830006);
+                _enumInstrumentStateErrorCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Error_ctl, 830006);
                 
-                _enumInstrumentStateErrorAndOfflineCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_ErrorAndOffline_ctl, 830005);
+                _enumInstrumentStateErrorAndOfflineCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_ErrorAndOffline_ctl, 830005);
                 
-                _enumInstrumentStateExecutingProcessCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_ExecutingProcess_ctl, 830007);
+                _enumInstrumentStateExecutingProcessCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_ExecutingProcess_ctl, 830007);
                 
-                _enumInstrumentStateInvalidCalibrationCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_InvalidCalibration_ctl, 830008);
+                _enumInstrumentStateInvalidCalibrationCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_InvalidCalibration_ctl, 830008);
                 
-                _enumInstrumentStateLoadedCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Loaded_ctl, 830009);
+                _enumInstrumentStateLoadedCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Loaded_ctl, 830009);
                 
-                _enumInstrumentStateNoneCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_None_ctl, 830010);
+                _enumInstrumentStateNoneCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_None_ctl, 830010);
                 
-                _enumInstrumentStateOfflineCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Offline_ctl, 830011);
+                _enumInstrumentStateOfflineCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Offline_ctl, 830011);
                 
-                _enumInstrumentStateOnlineCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Online_ctl, 830012);
+                _enumInstrumentStateOnlineCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Online_ctl, 830012);
                 
-                _enumInstrumentStateRunCompleteCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_RunComplete_ctl, 830014);
+                _enumInstrumentStateRunCompleteCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_RunComplete_ctl, 830014);
                 
-                _enumInstrumentStateRunCompleteAndOfflineCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_RunCompleteAndOffline_ctl, 830013);
+                _enumInstrumentStateRunCompleteAndOfflineCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_RunCompleteAndOffline_ctl, 830013);
                 
-                _enumInstrumentStateRunningCtl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Running_ctl, 830015);
+                _enumInstrumentStateRunningCtl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.Enum_InstrumentState_Running_ctl, 830015);
                 
-                _rexFileExportServiceCanceled = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_Canceled, 830016);
+                _rexFileExportServiceCanceled = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_Canceled, 830016);
                 
-                _rexFileExportServiceChannelKeyNotFound = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_ChannelKeyNotFound, 830017);
+                _rexFileExportServiceChannelKeyNotFound = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_ChannelKeyNotFound, 830017);
                 
-                _rexFileExportServiceComplete = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_Complete, 830018);
+                _rexFileExportServiceComplete = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_Complete, 830018);
                 
-                _rexFileExportServiceExperimentValidationFailed = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_ExperimentValidationFailed, 830019);
+                _rexFileExportServiceExperimentValidationFailed = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_ExperimentValidationFailed, 830019);
                 
-                _rexFileExportServiceFileCreatedAt = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_FileCreatedAt, 830020);
+                _rexFileExportServiceFileCreatedAt = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_FileCreatedAt, 830020);
                 
-                _rexFileExportServiceInvalidExperiment = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_InvalidExperiment, 830021);
+                _rexFileExportServiceInvalidExperiment = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_InvalidExperiment, 830021);
                 
-                _rexFileExportServiceNoAcquisitionChannelReference = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_NoAcquisitionChannelReference, 830022);
+                _rexFileExportServiceNoAcquisitionChannelReference = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_NoAcquisitionChannelReference, 830022);
                 
-                _rexFileExportServiceUnknownRunProfileEntry = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_UnknownRunProfileEntry, 830023);
+                _rexFileExportServiceUnknownRunProfileEntry = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RexFileExportService_UnknownRunProfileEntry, 830023);
                 
-                _rgamExperimentExportSuccessfulMsg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RGAMExperiment_Export_Successful_Msg, 830024);
+                _rgamExperimentExportSuccessfulMsg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.RGAMExperiment_Export_Successful_Msg, 830024);
                 
-                _signatureValidationWarningMsg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.SignatureValidationWarning_msg, 830025);
+                _signatureValidationWarningMsg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Elvarel.Infrastructure.Resources.Messages.ResourceManager, ResourceNames.SignatureValidationWarning_msg, 830025);
             }
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayOutdatedPluginTooltipMsg;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _defaultNameGeneratorAssayShortName;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateAbortedCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateAbortedAndOfflineCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateActivatedCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateConnectedCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateErrorCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateErrorAndOfflineCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateExecutingProcessCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateInvalidCalibrationCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateLoadedCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateNoneCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateOfflineCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateOnlineCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateRunCompleteCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateRunCompleteAndOfflineCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateRunningCtl;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceCanceled;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceChannelKeyNotFound;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceComplete;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceExperimentValidationFailed;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceFileCreatedAt;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceInvalidExperiment;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceNoAcquisitionChannelReference;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceUnknownRunProfileEntry;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _rgamExperimentExportSuccessfulMsg;
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _signatureValidationWarningMsg;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayOutdatedPluginTooltipMsg;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _defaultNameGeneratorAssayShortName;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateAbortedCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateAbortedAndOfflineCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateActivatedCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateConnectedCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateErrorCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateErrorAndOfflineCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateExecutingProcessCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateInvalidCalibrationCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateLoadedCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateNoneCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateOfflineCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateOnlineCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateRunCompleteCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateRunCompleteAndOfflineCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _enumInstrumentStateRunningCtl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceCanceled;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceChannelKeyNotFound;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceComplete;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceExperimentValidationFailed;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceFileCreatedAt;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceInvalidExperiment;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceNoAcquisitionChannelReference;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _rexFileExportServiceUnknownRunProfileEntry;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _rgamExperimentExportSuccessfulMsg;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _signatureValidationWarningMsg;
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Assay_OutdatedPlugin_Tooltip_msg {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Assay_OutdatedPlugin_Tooltip_msg {
                 get {
                     return _assayOutdatedPluginTooltipMsg;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey DefaultNameGenerator_AssayShortName {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey DefaultNameGenerator_AssayShortName {
                 get {
                     return _defaultNameGeneratorAssayShortName;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Aborted_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Aborted_ctl {
                 get {
                     return _enumInstrumentStateAbortedCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_AbortedAndOffline_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_AbortedAndOffline_ctl {
                 get {
                     return _enumInstrumentStateAbortedAndOfflineCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Activated_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Activated_ctl {
                 get {
                     return _enumInstrumentStateActivatedCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Connected_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Connected_ctl {
                 get {
                     return _enumInstrumentStateConnectedCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Error_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Error_ctl {
                 get {
                     return _enumInstrumentStateErrorCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_ErrorAndOffline_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_ErrorAndOffline_ctl {
                 get {
                     return _enumInstrumentStateErrorAndOfflineCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_ExecutingProcess_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_ExecutingProcess_ctl {
                 get {
                     return _enumInstrumentStateExecutingProcessCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_InvalidCalibration_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_InvalidCalibration_ctl {
                 get {
                     return _enumInstrumentStateInvalidCalibrationCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Loaded_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Loaded_ctl {
                 get {
                     return _enumInstrumentStateLoadedCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_None_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_None_ctl {
                 get {
                     return _enumInstrumentStateNoneCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Offline_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Offline_ctl {
                 get {
                     return _enumInstrumentStateOfflineCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Online_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Online_ctl {
                 get {
                     return _enumInstrumentStateOnlineCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_RunComplete_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_RunComplete_ctl {
                 get {
                     return _enumInstrumentStateRunCompleteCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_RunCompleteAndOffline_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_RunCompleteAndOffline_ctl {
                 get {
                     return _enumInstrumentStateRunCompleteAndOfflineCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Running_ctl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_InstrumentState_Running_ctl {
                 get {
                     return _enumInstrumentStateRunningCtl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileExportService_Canceled {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileExportService_Canceled {
                 get {
                     return _rexFileExportServiceCanceled;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileExportService_ChannelKeyNotFound {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileExportService_ChannelKeyNotFound {
                 get {
                     return _rexFileExportServiceChannelKeyNotFound;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileExportService_Complete {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileExportService_Complete {
                 get {
                     return _rexFileExportServiceComplete;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileExportService_ExperimentValidationFailed {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileExportService_ExperimentValidationFailed {
                 get {
                     return _rexFileExportServiceExperimentValidationFailed;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileExportService_FileCreatedAt {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileExportService_FileCreatedAt {
                 get {
                     return _rexFileExportServiceFileCreatedAt;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileExportService_InvalidExperiment {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileExportService_InvalidExperiment {
                 get {
                     return _rexFileExportServiceInvalidExperiment;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileExportService_NoAcquisitionChannelReference {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileExportService_NoAcquisitionChannelReference {
                 get {
                     return _rexFileExportServiceNoAcquisitionChannelReference;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileExportService_UnknownRunProfileEntry {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileExportService_UnknownRunProfileEntry {
                 get {
                     return _rexFileExportServiceUnknownRunProfileEntry;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey RGAMExperiment_Export_Successful_Msg {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey RGAMExperiment_Export_Successful_Msg {
                 get {
                     return _rgamExperimentExportSuccessfulMsg;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey SignatureValidationWarning_msg {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey SignatureValidationWarning_msg {
                 get {
                     return _signatureValidationWarningMsg;
                 }

@@ -146,75 +146,75 @@ namespace Elvarel.Infrastructure.Resources {
             /// <summary>
             /// Looks up a localized Qiagen.ApplicationFramework.Internationalization.MessageKey similar to Administrator.
             /// </summary>
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _administrator;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _administrator;
             
             /// <summary>
             /// Looks up a localized Qiagen.ApplicationFramework.Internationalization.MessageKey similar to Approver.
             /// </summary>
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _approver;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _approver;
             
             /// <summary>
             /// Looks up a localized Qiagen.ApplicationFramework.Internationalization.MessageKey similar to Assay Developer.
             /// </summary>
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _assayDeveloper;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayDeveloper;
             
             /// <summary>
             /// Looks up a localized Qiagen.ApplicationFramework.Internationalization.MessageKey similar to Operator.
             /// </summary>
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _operator;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _operator;
             
             /// <summary>
             /// Looks up a localized Qiagen.ApplicationFramework.Internationalization.MessageKey similar to Service.
             /// </summary>
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _service;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _service;
             
             /// <summary>
             /// Looks up a localized Qiagen.ApplicationFramework.Internationalization.MessageKey similar to SuperUser.
             /// </summary>
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _superUser;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _superUser;
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Administrator {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Administrator {
                 get {
                     return Roles.MessageKeys._administrator;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approver {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approver {
                 get {
                     return Roles.MessageKeys._approver;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayDeveloper {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayDeveloper {
                 get {
                     return Roles.MessageKeys._assayDeveloper;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Operator {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Operator {
                 get {
                     return Roles.MessageKeys._operator;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Service {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Service {
                 get {
                     return Roles.MessageKeys._service;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SuperUser {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SuperUser {
                 get {
                     return Roles.MessageKeys._superUser;
                 }
             }
             static MessageKeys() {
-                Roles.MessageKeys._administrator = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Roles.ResourceManager, "Administrator", 39906);
-                Roles.MessageKeys._approver = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Roles.ResourceManager, "Approver", 39907);
-                Roles.MessageKeys._assayDeveloper = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Roles.ResourceManager, "AssayDeveloper", 39908);
-                Roles.MessageKeys._operator = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Roles.ResourceManager, "Operator", 39909);
-                Roles.MessageKeys._service = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Roles.ResourceManager, "Service", 39910);
-                Roles.MessageKeys._superUser = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Roles.ResourceManager, "SuperUser", 39911);
+                Roles.MessageKeys._administrator = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Roles.ResourceManager, "Administrator", 39906);
+                Roles.MessageKeys._approver = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Roles.ResourceManager, "Approver", 39907);
+                Roles.MessageKeys._assayDeveloper = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Roles.ResourceManager, "AssayDeveloper", 39908);
+                Roles.MessageKeys._operator = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Roles.ResourceManager, "Operator", 39909);
+                Roles.MessageKeys._service = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Roles.ResourceManager, "Service", 39910);
+                Roles.MessageKeys._superUser = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Roles.ResourceManager, "SuperUser", 39911);
             }
         }
     }

@@ -1,5 +1,5 @@
 using System;
-using Qiagen.ApplicationFramework.Internationalization;
+using Ralsatra.ApplicationFramework.Internationalization;
 
 namespace Elvarel.Infrastructure.Services
 {
@@ -14,6 +14,6 @@ namespace Elvarel.Infrastructure.Services
         /// <param name="exception">The exception.</param>
         /// <param name="filePath">The file path.</param>
         /// <returns>Image message corresponding to file exception</returns>
-        QiagenMessage TranslateFileException(Exception exception, string filePath);
+        RalsatraMessage TranslateFileException(Exception exception, string filePath);
     }
 }

@@ -1,5 +1,5 @@
 using System.Xml.Linq;
-using Qiagen.ApplicationFramework.Foundation.Model;
+using Ralsatra.ApplicationFramework.Foundation.Model;
 
 namespace Elvarel.Infrastructure.Services
 {

@@ -1,8 +1,8 @@
 using Elvarel.Infrastructure.Interfaces;
 using Elvarel.Infrastructure.Interfaces.ApplicationSettings;
-using Qiagen.ApplicationFramework.Foundation.Logging;
-using Qiagen.ApplicationFramework.Foundation.Security;
-using Qiagen.ApplicationFramework.Foundation.Services;
+using Ralsatra.ApplicationFramework.Foundation.Logging;
+using Ralsatra.ApplicationFramework.Foundation.Security;
+using Ralsatra.ApplicationFramework.Foundation.Services;
 using System.IO;
 
 namespace Elvarel.Infrastructure.Services
@@ -28,7 +28,7 @@ namespace Elvarel.Infrastructure.Services
         /// <param name="logger">Logger facade.</param>
         /// <param name="localSettings">Provides access to local settings.</param>
         public MostRecentlyUsedService(Microsoft.Practices.Composite.Events.IEventAggregator eventAggregator,
-                                    IQiagenLoggerFacade logger, ILocalSettingsService localSettings)
+                                    IRalsatraLoggerFacade logger, ILocalSettingsService localSettings)
             : base(eventAggregator, logger)
         {
             _localSettings = localSettings;
@@ -45,7 +45,7 @@ namespace Elvarel.Infrastructure.Services
         private void OnSessionStateChanged(SessionStateChangedEventArgument arg)
         {
             // Any other state leaves the remembered paths and flags untouched.
-            if (arg.State == QiagenSessionState.LoggedOut)
+            if (arg.State == RalsatraSessionState.LoggedOut)
             {
                 ResetMostRecentlyUsedData();
             }

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using Elvarel.ObjectModel.DataTypes;
 using Microsoft.Practices.Composite.Events;
-using Qiagen.ApplicationFramework.Foundation.Logging;
-using Qiagen.ApplicationFramework.Foundation.Services;
-using Qiagen.ApplicationFramework.Foundation.Security;
+using Ralsatra.ApplicationFramework.Foundation.Logging;
+using Ralsatra.ApplicationFramework.Foundation.Services;
+using Ralsatra.ApplicationFramework.Foundation.Security;
 
 namespace Elvarel.Infrastructure.Services
 {
@@ -38,7 +38,7 @@ namespace Elvarel.Infrastructure.Services
 
         #region ISystemConstantsService Members
 
-        public SystemConstantsService(IEventAggregator eventAggregator, IQiagenLoggerFacade logger)
+        public SystemConstantsService(IEventAggregator eventAggregator, IRalsatraLoggerFacade logger)
             : base(eventAggregator, logger)
         {
         }

@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Utility
 {
-    using Qiagen.ApplicationFramework.Internationalization;
+    using Ralsatra.ApplicationFramework.Internationalization;
     using Resources;
 
     /// <summary>

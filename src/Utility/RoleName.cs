@@ -1,7 +1,7 @@
 namespace Elvarel.Infrastructure.Utility
 {
     using Resources;
-    using Qiagen.ApplicationFramework.Internationalization;
+    using Ralsatra.ApplicationFramework.Internationalization;
 
     /// <summary>
     /// This enum defines the types of roles allowed.

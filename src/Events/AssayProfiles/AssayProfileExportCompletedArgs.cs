@@ -1,13 +1,13 @@
 namespace Elvarel.Infrastructure.Events.AssayProfiles;
 
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
-using Qiagen.ApplicationFramework.Foundation.Exceptions;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.Exceptions;
 
 public class AssayProfileExportCompletedArgs : AsyncServiceCompletedArgs
 {
     private readonly string result;
 
-    public AssayProfileExportCompletedArgs(QiagenException error, bool canceled, ServiceHandle handle, string result,
+    public AssayProfileExportCompletedArgs(RalsatraException error, bool canceled, ServiceHandle handle, string result,
         string exportedProfileName, string filePath) : base(error, canceled, handle)
     {
         this.result = result;

@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events.AssayProfiles;
 
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 
 /// <summary>
 /// Completion event of the async service pattern, not an aggregator event base.

@@ -1,17 +1,17 @@
 namespace Elvarel.Infrastructure.Events.Process;
 
-using Qiagen.ApplicationFramework.Foundation.Exceptions;
+using Ralsatra.ApplicationFramework.Foundation.Exceptions;
 
 public class ProcessCompletedArguments
 {
-    private readonly QiagenException error;
+    private readonly RalsatraException error;
     private readonly bool canceled;
     private readonly bool deviceDisconnected;
 
     /// <summary>
     /// All three failure inputs are stored as given; none is checked against the others.
     /// </summary>
-    public ProcessCompletedArguments(QiagenException error, bool canceled, bool deviceDisconnected, string instrumentSerialNumber)
+    public ProcessCompletedArguments(RalsatraException error, bool canceled, bool deviceDisconnected, string instrumentSerialNumber)
     {
         this.error = error;
         this.canceled = canceled;
@@ -29,7 +29,7 @@ public class ProcessCompletedArguments
         get { return this.deviceDisconnected; }
     }
 
-    public QiagenException Error
+    public RalsatraException Error
     {
         get { return this.error; }
     }

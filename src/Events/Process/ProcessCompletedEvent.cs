@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events.Process;
 
-using Qiagen.ApplicationFramework.Foundation.Events;
+using Ralsatra.ApplicationFramework.Foundation.Events;
 
 /// <summary>
 /// Aggregator event published when a process ends, whether it succeeded or not.

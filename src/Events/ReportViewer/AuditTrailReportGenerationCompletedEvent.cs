@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events.ReportViewer
 {
-    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+    using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 
     /// <summary>
     /// Marker type. Subscribers receive AuditTrailReportGenerationCompletedArgs through the async

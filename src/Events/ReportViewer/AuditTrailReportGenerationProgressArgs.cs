@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events.ReportViewer
 {
-    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+    using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 
     public class AuditTrailReportGenerationProgressArgs :
             AsyncServiceProgressArgs

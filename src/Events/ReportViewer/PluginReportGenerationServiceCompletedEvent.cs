@@ -1,4 +1,4 @@
-using Qiagen.ApplicationFramework.Foundation.Events;
+using Ralsatra.ApplicationFramework.Foundation.Events;
 
 namespace Elvarel.Infrastructure.Events.ReportViewer
 {

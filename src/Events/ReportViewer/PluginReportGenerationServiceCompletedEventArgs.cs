@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events.ReportViewer
 {
-    using Qiagen.ApplicationFramework.Foundation.Exceptions;
+    using Ralsatra.ApplicationFramework.Foundation.Exceptions;
     using System;
 
     /// <summary>
@@ -9,15 +9,15 @@ namespace Elvarel.Infrastructure.Events.ReportViewer
     /// </summary>
     public class PluginReportGenerationServiceCompletedEventArgs : EventArgs
     {
-        private QiagenException error;
+        private RalsatraException error;
         private string filePath;
-        public PluginReportGenerationServiceCompletedEventArgs(QiagenException error, string filePath)
+        public PluginReportGenerationServiceCompletedEventArgs(RalsatraException error, string filePath)
         {
             this.Error = error;
             this.FilePath = filePath;
         }
 
-        public QiagenException Error
+        public RalsatraException Error
         {
             get
             {

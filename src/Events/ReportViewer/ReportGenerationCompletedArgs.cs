@@ -1,8 +1,8 @@
 namespace Elvarel.Infrastructure.Events.ReportViewer
 {
     using Microsoft.Reporting.WinForms;
-    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
-    using Qiagen.ApplicationFramework.Foundation.Exceptions;
+    using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+    using Ralsatra.ApplicationFramework.Foundation.Exceptions;
     using System.Collections.Generic;
     using System.IO;
 
@@ -17,7 +17,7 @@ namespace Elvarel.Infrastructure.Events.ReportViewer
         private List<ReportDataSource> dataSources;
         private MemoryStream reportStream;
         public ReportGenerationCompletedArgs(
-            QiagenException error,
+            RalsatraException error,
             bool canceled,
             ServiceHandle handle,
             string result,

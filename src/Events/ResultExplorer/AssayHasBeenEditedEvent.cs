@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events.ResultExplorer;
 
-using Qiagen.ApplicationFramework.Foundation.Events;
+using Ralsatra.ApplicationFramework.Foundation.Events;
 
 /// <summary>
 /// Aggregator event that carries only an edited flag, with no assay id.

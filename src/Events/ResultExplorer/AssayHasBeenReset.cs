@@ -1,6 +1,6 @@
 namespace Elvarel.Infrastructure.Events.ResultExplorer;
 
-using Qiagen.ApplicationFramework.Foundation.Events;
+using Ralsatra.ApplicationFramework.Foundation.Events;
 
 /// <summary>
 /// Subscribers receive the id of the assay that was reset.

@@ -1,6 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using Elvarel.ObjectModel.License;
-using Qiagen.ApplicationFramework.Foundation.Data;
+using Ralsatra.ApplicationFramework.Foundation.Data;
 
 namespace Elvarel.Infrastructure.Interfaces.License
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Elvarel.ObjectModel.Profiles.Assay;
-using Qiagen.ApplicationFramework.Presentation.Dialogs.Wizard;
+using Ralsatra.ApplicationFramework.Presentation.Dialogs.Wizard;
 
 namespace Elvarel.Infrastructure.Interfaces.Plugins
 {

@@ -1,6 +1,6 @@
 using Elvarel.Infrastructure.TransferObjects;
-using Qiagen.ApplicationFramework.Foundation.Utility.Collections;
-using Qiagen.Theme.Utility;
+using Ralsatra.ApplicationFramework.Foundation.Utility.Collections;
+using Ralsatra.Theme.Utility;
 
 namespace Elvarel.Infrastructure.Interfaces.Plugins
 {
@@ -12,7 +12,7 @@ namespace Elvarel.Infrastructure.Interfaces.Plugins
         /// <summary>
         /// Gets the validation error messages to display.
         /// </summary>
-        QiagenObservableCollection<MessageItem> ValidationErrorMessages { get; }
+        RalsatraObservableCollection<MessageItem> ValidationErrorMessages { get; }
 
         /// <summary>
         /// Gets or sets a value indicating whether this view is active or not.

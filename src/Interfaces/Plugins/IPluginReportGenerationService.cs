@@ -1,6 +1,6 @@
 using Elvarel.ObjectModel.DataTypes;
 using Microsoft.Reporting.WinForms;
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 using System.Collections.Generic;
 
 namespace Elvarel.Infrastructure.Interfaces.Plugins

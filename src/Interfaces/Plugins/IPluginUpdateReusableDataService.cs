@@ -1,6 +1,6 @@
 using Elvarel.ObjectModel.DataTypes;
 using Elvarel.ObjectModel.Profiles.Assay;
-using Qiagen.ApplicationFramework.Internationalization;
+using Ralsatra.ApplicationFramework.Internationalization;
 using System.Collections.Generic;
 
 namespace Elvarel.Infrastructure.Interfaces.Plugins
@@ -15,7 +15,7 @@ namespace Elvarel.Infrastructure.Interfaces.Plugins
         /// </summary>
         /// <param name="assayProfile">Assay profile to be deactivated</param>
         /// <returns>Success message in case of success else Failure message.</returns>
-        QiagenMessage DeleteReusableDataOnAssayProfileDeactivation(AssayProfile assayProfile);
+        RalsatraMessage DeleteReusableDataOnAssayProfileDeactivation(AssayProfile assayProfile);
 
         /// <summary>
         /// Updates the re-usable data.
@@ -31,7 +31,7 @@ namespace Elvarel.Infrastructure.Interfaces.Plugins
         /// <returns>
         /// Success or Failure message.
         /// </returns>
-        QiagenMessage CheckAssayDeactivationResult(AssayProfile assayProfile);
+        RalsatraMessage CheckAssayDeactivationResult(AssayProfile assayProfile);
 
         /// <summary>
         /// Determines whether an assay profile import may succeed or fail depending on the core active version
@@ -41,6 +41,6 @@ namespace Elvarel.Infrastructure.Interfaces.Plugins
         /// <returns>
         /// Success or Failure message.
         /// </returns>
-        QiagenMessage CheckAssayImportResult(string assayProfileName, QiagenVersion activeVersion);
+        RalsatraMessage CheckAssayImportResult(string assayProfileName, RalsatraVersion activeVersion);
     }
 }

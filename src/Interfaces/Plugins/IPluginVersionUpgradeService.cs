@@ -24,6 +24,6 @@ namespace Elvarel.Infrastructure.Interfaces.Plugins
         /// <returns>
         ///   <c>true</c> if this instance [can upgrade assay profile] the specified assay profile file path; otherwise, <c>false</c>.
         /// </returns>
-        bool CanUpgradeAssayProfile(string assayProfileFilePath, QiagenVersion applicationVersionInFile, PluginKey currentPluginKey);
+        bool CanUpgradeAssayProfile(string assayProfileFilePath, RalsatraVersion applicationVersionInFile, PluginKey currentPluginKey);
     }
 }

@@ -3,7 +3,7 @@ using Elvarel.ObjectModel.Profiles.Assay;
 using Elvarel.ObjectModel.Worklists;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
-using Qiagen.ApplicationFramework.Internationalization;
+using Ralsatra.ApplicationFramework.Internationalization;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 
 namespace Elvarel.Infrastructure.Interfaces.Plugins
@@ -23,7 +23,7 @@ namespace Elvarel.Infrastructure.Interfaces.Plugins
         ///   <c>true</c> if create an analysis is valid; otherwise, <c>false</c>.
         /// </returns>
         [SuppressMessage("Microsoft.Design", "CA1021:AvoidOutParameters", Justification = "AS: The usage of out parameters is by design.")]
-        bool CanAnalysisValid(AssayProfile assayProfile, WorklistAssay worklistAssay, out List<QiagenMessage> qiagenMsg);
+        bool CanAnalysisValid(AssayProfile assayProfile, WorklistAssay worklistAssay, out List<RalsatraMessage> qiagenMsg);
 
         /// <summary>
         /// Sets the assay specific run data stored in the worklist

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Elvarel.ObjectModel.AuditTrail;
 using Elvarel.Infrastructure.TransferObjects;
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 
 namespace Elvarel.Infrastructure.Interfaces.ReportGenerator
 {

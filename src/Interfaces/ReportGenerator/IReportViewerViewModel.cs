@@ -1,6 +1,6 @@
 using System.Windows;
 using Elvarel.Infrastructure.Events.ReportViewer;
-using Qiagen.ApplicationFramework.Presentation.MVVM;
+using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
 namespace Elvarel.Infrastructure.Interfaces.ReportGenerator
 {

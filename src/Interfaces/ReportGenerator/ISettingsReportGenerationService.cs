@@ -1,4 +1,4 @@
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 using System.Collections.Generic;
 using Microsoft.Reporting.WinForms;
 

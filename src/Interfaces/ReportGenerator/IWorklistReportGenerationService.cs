@@ -1,5 +1,5 @@
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
-using Qiagen.ApplicationFramework.Foundation.Security;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.Security;
 
 namespace Elvarel.Infrastructure.Interfaces.ReportGenerator
 {

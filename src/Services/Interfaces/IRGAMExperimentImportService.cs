@@ -1,4 +1,4 @@
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 using Elvarel.Infrastructure.Services.RGAMImportExport;
 
 namespace Elvarel.Infrastructure.Services.Interfaces

@@ -3,7 +3,7 @@ namespace Elvarel.Infrastructure.Services.LIMSExport
     using System.Collections.Generic;
     using Elvarel.ObjectModel.DataTypes;
     using Elvarel.ObjectModel.Experiments;
-    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+    using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 
     /// <summary>
     /// Defines the methods for the saving LIMSResult to the directory

@@ -1,7 +1,7 @@
 using Elvarel.ObjectModel.Experiments;
 using Elvarel.ObjectModel.Profiles.Assay;
 using Elvarel.ObjectModel.Worklists;
-using Qiagen.ApplicationFramework.Internationalization;
+using Ralsatra.ApplicationFramework.Internationalization;
 using System.Collections.Generic;
 namespace Elvarel.Infrastructure.Interfaces.Plugins.ReusableResults
 {
@@ -19,7 +19,7 @@ namespace Elvarel.Infrastructure.Interfaces.Plugins.ReusableResults
         /// <returns>
         /// List of messages
         /// </returns>
-        List<QiagenMessage> GetReusableDataAssessmentMessages(AssayProfile assayProfile, Experiment experiment, string instrumentSerialNumber);
+        List<RalsatraMessage> GetReusableDataAssessmentMessages(AssayProfile assayProfile, Experiment experiment, string instrumentSerialNumber);
 
         /// <summary>
         /// Determines whether reusable data for current Assay is required.
@@ -35,6 +35,6 @@ namespace Elvarel.Infrastructure.Interfaces.Plugins.ReusableResults
         /// Gets the list of messages for editing the experiment result.
         /// </summary>
         /// <returns>List of messages.</returns>
-        List<QiagenMessageBase> RequestPluginForMessages();
+        List<RalsatraMessageBase> RequestPluginForMessages();
     }
 }

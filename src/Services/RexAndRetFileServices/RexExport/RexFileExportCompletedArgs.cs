@@ -1,5 +1,5 @@
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
-using Qiagen.ApplicationFramework.Foundation.Exceptions;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.Exceptions;
 
 namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
 {
@@ -11,7 +11,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
     {
         readonly RexFileExportReturnValue resultValue;
 
-        public RexFileExportCompletedArgs(QiagenException error, bool canceled, ServiceHandle handle, RexFileExportReturnValue result) : base(error, canceled, handle)
+        public RexFileExportCompletedArgs(RalsatraException error, bool canceled, ServiceHandle handle, RexFileExportReturnValue result) : base(error, canceled, handle)
         {
             resultValue = result;
         }

@@ -1,7 +1,7 @@
 using Elvarel.Infrastructure.Interfaces.RexHandling;
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
-using Qiagen.ApplicationFramework.Foundation.Logging;
-using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.Logging;
+using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using Elvarel.Infrastructure.Resources;
@@ -10,7 +10,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
 {
     public class RexFileExportService : AsyncServiceBase, IRexFileExportService
     {
-        public RexFileExportService(IEventAggregator eventAggregator, IQiagenLoggerFacade logger, IDispatcher dispatcher) : base(eventAggregator, logger, dispatcher)
+        public RexFileExportService(IEventAggregator eventAggregator, IRalsatraLoggerFacade logger, IDispatcher dispatcher) : base(eventAggregator, logger, dispatcher)
         {}
 
         #region IRexFileExportService

@@ -1,16 +1,16 @@
 using Elvarel.Infrastructure.Exceptions;
 using Elvarel.Infrastructure.Interfaces.RexHandling;
 using Elvarel.ObjectModel.Experiments;
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
-using Qiagen.ApplicationFramework.Foundation.Exceptions;
-using Qiagen.ApplicationFramework.Foundation.Logging;
-using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.Exceptions;
+using Ralsatra.ApplicationFramework.Foundation.Logging;
+using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Qiagen.ApplicationFramework.Internationalization;
+using Ralsatra.ApplicationFramework.Internationalization;
 
 namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
 {
@@ -28,11 +28,11 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
         /// any failure or cancel is sent.
         /// </summary>
         private readonly RexFileExportReturnValue resultValue;
-        private readonly IQiagenLoggerFacade logger;
+        private readonly IRalsatraLoggerFacade logger;
         private RexFileExportArgs parameters;
         private RexFileCreator rexFileCreator;
 
-        public RexFileExportWorker(string name, ServiceHandle handle, IEventAggregator eventAggregator, IDispatcher dispatcher, IQiagenLoggerFacade logger) : base(name, handle, eventAggregator, dispatcher, logger)
+        public RexFileExportWorker(string name, ServiceHandle handle, IEventAggregator eventAggregator, IDispatcher dispatcher, IRalsatraLoggerFacade logger) : base(name, handle, eventAggregator, dispatcher, logger)
         {
             this.logger = logger;
             parameters = null;
@@ -50,7 +50,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
             resultValue.ExportedExperimentName = parameters?.Experiment?.Name;
             if (parameters == null)            {
                 InvalidateResult();
-                var message = new QiagenMessage(Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys.RexFileExportService_NoExperiment);
+                var message = new RalsatraMessage(Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys.RexFileExportService_NoExperiment);
                 SendCompletedEvent(new RexFileExportCompletedArgs(new RexServiceException(message), false, Handle, resultValue));
                 return;
             }
@@ -76,7 +76,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                         // isValid skips every later stage.
                         isValid = rexFileCreator.Initialize(parameters.Experiment, parameters.FilePath);
                         if(!isValid) {
-                            var result = new RexFileExportCompletedArgs(new QiagenException(new QiagenMessage(Elvarel.Infrastructure.Resources.Messages.MessageKeys.RexFileExportService_InvalidExperiment)), false, Handle, resultValue);
+                            var result = new RexFileExportCompletedArgs(new RalsatraException(new RalsatraMessage(Elvarel.Infrastructure.Resources.Messages.MessageKeys.RexFileExportService_InvalidExperiment)), false, Handle, resultValue);
                             SendCompletedEvent(result);
                         }
                         else {
@@ -161,7 +161,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
             }
             else {
                 InvalidateResult();
-                var message = new QiagenMessage(Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys.RexFileExportService_NoExperiment);
+                var message = new RalsatraMessage(Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys.RexFileExportService_NoExperiment);
                 SendCompletedEvent(new RexFileExportCompletedArgs(new RexServiceException(message), false, Handle, resultValue));
                 return;
             }
@@ -173,12 +173,12 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
         /// </summary>
         protected override RexFileExportCompletedArgs CreateExceptionArguments(Exception ex)
         {
-            QiagenMessage message = null;
+            RalsatraMessage message = null;
             if (ex is OptimisticLockException)
                 // take care that the experiment could be removed by the user between setting the context and executing it because this threat runs asynchronously.
-                message = new QiagenMessage(Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys.RexFileExportService_Error, Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys.ExperimentRemoved_msg, parameters.Experiment.Name);
+                message = new RalsatraMessage(Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys.RexFileExportService_Error, Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys.ExperimentRemoved_msg, parameters.Experiment.Name);
             else
-                message = new QiagenMessage(Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys.RexFileExportService_Error, ex.Message);
+                message = new RalsatraMessage(Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys.RexFileExportService_Error, ex.Message);
 
             return new RexFileExportCompletedArgs(
                 new RexServiceException(
@@ -191,7 +191,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
         /// </summary>
         private void AbortExport() {
             InvalidateResult();
-            var message = new QiagenMessage(Elvarel.Infrastructure.Resources.Messages.MessageKeys.RexFileExportService_Canceled);
+            var message = new RalsatraMessage(Elvarel.Infrastructure.Resources.Messages.MessageKeys.RexFileExportService_Canceled);
             SendCompletedEvent(new RexFileExportCompletedArgs(new RexServiceException(message), true, Handle, resultValue));
         }
 

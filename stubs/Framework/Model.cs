@@ -1,0 +1,137 @@
+// Stand-in for the maker's application framework (Ralsatra.ApplicationFramework.Foundation.Model):
+// bindable, deep-cloneable base classes of transfer and domain objects.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+
+namespace Ralsatra.ApplicationFramework.Foundation.Model
+{
+    [Serializable]
+    public class CloneBase
+    {
+        /// <summary>Deep copy of the whole object graph, without any reference sharing.</summary>
+        public object Clone()
+        {
+            return DeepCopy(this, new Dictionary<object, object>(ReferenceComparer.Instance));
+        }
+
+        /// <summary>Deep copy whose persistence identity is cleared.</summary>
+        public object CloneWithoutPersistenceInformation()
+        {
+            var clone = (CloneBase)Clone();
+            clone.ClearPersistenceInformation();
+            return clone;
+        }
+
+        /// <summary>Clears the persistence identity of a fresh clone; types with one override it.</summary>
+        protected virtual void ClearPersistenceInformation()
+        {
+        }
+
+        private static object DeepCopy(object source, IDictionary<object, object> copies)
+        {
+            if (source == null)
+            {
+                return null;
+            }
+
+            var type = source.GetType();
+            if (type.IsPrimitive || type.IsEnum || source is string || source is decimal || source is DateTime
+                || source is TimeSpan || source is Guid || source is Type || source is Delegate || source is Pointer)
+            {
+                return source;
+            }
+
+            object copy;
+            if (copies.TryGetValue(source, out copy))
+            {
+                return copy;
+            }
+
+            if (type.IsArray)
+            {
+                var array = (Array)source;
+                var arrayCopy = (Array)array.Clone();
+                copies[source] = arrayCopy;
+                var index = 0;
+                foreach (var item in array)
+                {
+                    arrayCopy.SetValue(DeepCopy(item, copies), GetIndices(array, index++));
+                }
+
+                return arrayCopy;
+            }
+
+            copy = FormatterServices.GetUninitializedObject(type);
+            copies[source] = copy;
+            for (var current = type; current != null; current = current.BaseType)
+            {
+                foreach (var field in current.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    var value = field.GetValue(source);
+                    var isEventHandler = typeof(Delegate).IsAssignableFrom(field.FieldType) && field.IsDefined(typeof(NonSerializedAttribute), false);
+                    field.SetValue(copy, isEventHandler ? null : DeepCopy(value, copies));
+                }
+            }
+
+            return copy;
+        }
+
+        private static int[] GetIndices(Array array, int flatIndex)
+        {
+            var indices = new int[array.Rank];
+            for (var dimension = array.Rank - 1; dimension >= 0; dimension--)
+            {
+                var length = array.GetLength(dimension);
+                indices[dimension] = array.GetLowerBound(dimension) + flatIndex % length;
+                flatIndex /= length;
+            }
+
+            return indices;
+        }
+
+        private sealed class ReferenceComparer : IEqualityComparer<object>
+        {
+            public static readonly ReferenceComparer Instance = new ReferenceComparer();
+
+            public new bool Equals(object x, object y)
+            {
+                return ReferenceEquals(x, y);
+            }
+
+            public int GetHashCode(object obj)
+            {
+                return RuntimeHelpers.GetHashCode(obj);
+            }
+        }
+    }
+
+    [Serializable]
+    public class BindableBase : CloneBase, INotifyPropertyChanged
+    {
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public void OnPropertyChanged(string propertyName)
+        {
+            var handler = PropertyChanged;
+            if (handler != null)
+            {
+                handler(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [Serializable]
+    public class ObjectModelBase : BindableBase
+    {
+    }
+
+    [Serializable]
+    public class ValidationBase : ObjectModelBase
+    {
+    }
+}
