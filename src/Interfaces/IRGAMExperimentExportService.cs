@@ -1,4 +1,3 @@
-using Elvarel.Infrastructure.Properties;
 using Elvarel.Infrastructure.Services.RGAMImportExport;
 using Elvarel.ObjectModel.Experiments;
 using Elvarel.ObjectModel.Profiles.Assay;

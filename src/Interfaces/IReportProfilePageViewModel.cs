@@ -1,6 +1,5 @@
 namespace Elvarel.Infrastructure.Interfaces
 {
-  using Elvarel.Infrastructure.ViewModel;
   using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
   /// <summary>

@@ -2,7 +2,6 @@ namespace Elvarel.Infrastructure.Interfaces
 {
   using System;
   using System.Windows;
-  using Elvarel.Infrastructure.ViewModel;
   using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
   /// <summary>

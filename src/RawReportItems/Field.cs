@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Elvarel.Infrastructure.ReportItemExpressions;
 
 namespace Elvarel.Infrastructure.RawReportItems
 {
@@ -34,9 +33,12 @@ namespace Elvarel.Infrastructure.RawReportItems
             set { this.dataField = value; }
         }
 
+        public Field()
+        {
+        }
+
         /// <summary>
-        /// This is the only constructor. Both values are stored as given, without checks for null
-        /// or empty.
+        /// Both values are stored as given, without checks for null or empty.
         /// </summary>
         public Field(string name, string dataField)
         {

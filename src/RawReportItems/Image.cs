@@ -1,5 +1,4 @@
 using System;
-using Elvarel.Infrastructure.ReportItemExpressions;
 using System.Xml.Serialization;
 
 

@@ -1,5 +1,4 @@
 using System;
-using Elvarel.Infrastructure.ReportItemExpressions;
 
 namespace Elvarel.Infrastructure.RawReportItems
 {

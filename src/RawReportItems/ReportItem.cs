@@ -29,6 +29,11 @@ namespace Elvarel.Infrastructure.RawReportItems
 
         #region CTOR
 
+        public ReportItem()
+        {
+            Style = new Style();
+        }
+
         /// <summary>
         /// Style always starts non-null. ZIndex starts at 0 and Visibility at null, so neither is
         /// written until set.

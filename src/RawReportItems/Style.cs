@@ -63,8 +63,12 @@ namespace Elvarel.Infrastructure.RawReportItems
 
         #region CTOR
 
+        public Style() : this(null, null, null, null)
+        {
+        }
+
         /// <summary>
-        /// This is the only constructor. Every string other than BackgroundColor starts null. The
+        /// Every string other than BackgroundColor starts null. The
         /// four side borders start as new LineStyle objects so the IsEmpty checks below have an
         /// object to call, unless a border is later set to null.
         /// </summary>

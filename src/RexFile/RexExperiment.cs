@@ -32,6 +32,16 @@ namespace Elvarel.Infrastructure.RexFile
       private TracesNode traces;
       private AutoGainNode autoGain;
 
+      public RexExperiment()
+      {
+         this.samples = new SamplesNode();
+         this.record = new List<Field>();
+         this.channelTypes = new ChannelTypesNode();
+         this.rawChannels = new RawChannelsNode();
+         this.profile = new ProfileNode();
+         this.traces = new TracesNode();
+         this.autoGain = new AutoGainNode();
+      }
 
       #region Properties
 
@@ -118,7 +128,7 @@ namespace Elvarel.Infrastructure.RexFile
       }
 
       /// <summary>
-      /// There is no setter, and nothing shown assigns the backing list.
+      /// There is no setter; XmlSerializer fills the list created in the constructor.
       /// </summary>
       public List<Field> Record
       {

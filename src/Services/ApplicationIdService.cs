@@ -7,7 +7,7 @@ using Ralsatra.ApplicationFramework.Foundation.Exceptions;
 using Ralsatra.ApplicationFramework.Foundation.Logging;
 using Ralsatra.ApplicationFramework.Foundation.Services;
 using Ralsatra.ApplicationFramework.Internationalization;
-using Elvarel.Infrastructure.Resources.ErrorMessages;
+using MessageKeys = Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys;
 
 namespace Elvarel.Infrastructure.Services
 {

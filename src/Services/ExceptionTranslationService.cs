@@ -1,5 +1,5 @@
 using Elvarel.Infrastructure.Interfaces;
-using Elvarel.Infrastructure.Resources.ErrorMessages;
+using MessageKeys = Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys;
 using Ralsatra.ApplicationFramework.Foundation.Logging;
 using Ralsatra.ApplicationFramework.Foundation.Services;
 using Ralsatra.ApplicationFramework.Internationalization;

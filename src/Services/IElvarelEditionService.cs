@@ -9,6 +9,6 @@ namespace Elvarel.Infrastructure.Services
         /// Identify, if the Elvarel version is the vendor edition.
         /// </summary>
         /// <returns><code>true</code> if the vendor edition is installed, <code>false</code> in case of the solution edition.</returns>
-        bool ISQiagenEditionInstalled();
+        bool ISRalsatraEditionInstalled();
     }
 }

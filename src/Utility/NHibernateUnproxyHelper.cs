@@ -89,8 +89,8 @@ namespace Elvarel.Infrastructure.Utility
             T placeHolder = (T)Activator.CreateInstance(persistentType);
             if (classMetadata.HasIdentifierProperty)
             {
-                object objId = classMetadata.GetIdentifier(persistentObject, EntityMode.Poco);
-                classMetadata.SetIdentifier(placeHolder, objId, EntityMode.Poco);
+                object objId = classMetadata.GetIdentifier(persistentObject);
+                classMetadata.SetIdentifier(placeHolder, objId);
             }
 
             return placeHolder;

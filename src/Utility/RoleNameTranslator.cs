@@ -2,7 +2,6 @@ using System;
 
 using Ralsatra.ApplicationFramework.Internationalization;
 
-using Elvarel.Infrastructure.Resources.WPF.WindowResourceKeys.Strings;
 
 namespace Elvarel.Infrastructure.Utility
 {

@@ -1,11 +1,13 @@
 // Stand-in for the maker's application framework (Ralsatra.ApplicationFramework.Foundation.Model):
-// bindable, deep-cloneable base classes of transfer and domain objects.
+// bindable, deep-cloneable base classes of transfer and domain objects; transfer objects report validation errors.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
+using Microsoft.Practices.EnterpriseLibrary.Validation;
 
 namespace Ralsatra.ApplicationFramework.Foundation.Model
 {
@@ -122,6 +124,27 @@ namespace Ralsatra.ApplicationFramework.Foundation.Model
             {
                 handler(this, new PropertyChangedEventArgs(propertyName));
             }
+        }
+    }
+
+    /// <summary>Base of transfer objects; IDataErrorInfo reports the results of validating the object (null when none).</summary>
+    [Serializable]
+    public class TransferObjectBase : BindableBase, IDataErrorInfo
+    {
+        public string this[string columnName]
+        {
+            get { return JoinMessages(Validation.Validate(this).Where(r => r.Key == columnName)); }
+        }
+
+        string IDataErrorInfo.Error
+        {
+            get { return JoinMessages(Validation.Validate(this)); }
+        }
+
+        private static string JoinMessages(IEnumerable<ValidationResult> results)
+        {
+            var messages = results.Select(r => r.Message).ToList();
+            return messages.Count == 0 ? null : string.Join(Environment.NewLine, messages);
         }
     }
 

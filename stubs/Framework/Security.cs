@@ -1,5 +1,7 @@
-// Stand-in for the maker's application framework (Ralsatra.ApplicationFramework.Foundation.Security).
+// Stand-in for the maker's application framework (Ralsatra.ApplicationFramework.Foundation.Security):
+// application modes, the session state event and the service user.
 using System;
+using Ralsatra.ApplicationFramework.Foundation.Events;
 
 namespace Ralsatra.ApplicationFramework.Foundation.Security
 {
@@ -31,6 +33,36 @@ namespace Ralsatra.ApplicationFramework.Foundation.Security
         public override string ToString()
         {
             return DisplayName;
+        }
+    }
+
+    public enum RalsatraSessionState
+    {
+        LoggedIn,
+        LoggedOut
+    }
+
+    public class SessionStateChangedEventArgument
+    {
+        public SessionStateChangedEventArgument(RalsatraSessionState state)
+        {
+            State = state;
+        }
+
+        public RalsatraSessionState State { get; private set; }
+    }
+
+    /// <summary>Published when a user logs in or out.</summary>
+    public class SessionStateChangedEvent : EventAggregatorEventBase<SessionStateChangedEventArgument>
+    {
+    }
+
+    public static class ServiceUserAuthenticationService
+    {
+        /// <summary>The login name of the service user.</summary>
+        public static string ServiceUserName
+        {
+            get { return "Service"; }
         }
     }
 }

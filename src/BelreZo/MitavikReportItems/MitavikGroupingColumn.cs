@@ -20,6 +20,19 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 
         private double backing_width;
 
+        public MitavikGroupingColumn(double width, string header, string groupExpression, string content, MitavikGroupingColumn childGrouping, bool isFixedWidth)
+        {
+            // The styles must exist before Caption and Content, which write their Text.
+            this.ColumnHeaderStyle = new LabelStyles();
+            this.DataCellStyle = new DataFieldStyles();
+            this.Caption = header;
+            this.Content = content;
+            this.GroupingExpression = groupExpression;
+            this.ChildGrouping = childGrouping;
+            this.Width = width;
+            this.IsFixedWidth = isFixedWidth;
+        }
+
         public LabelStyles ColumnHeaderStyle
         {
             get { return this.backing_columnHeaderStyle; }

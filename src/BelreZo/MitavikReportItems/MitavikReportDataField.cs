@@ -6,6 +6,13 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
     {
         private DataFieldStyles backing_style;
 
+        public MitavikReportDataField(double left, double top, double width, double height, string value)
+            : base(left, top, width, height, "DataField")
+        {
+            this.Style = new DataFieldStyles();
+            this.Style.Text = value;
+        }
+
         /// <summary>
         /// The setter is private, so only this class can replace the style. Callers change its
         /// members instead.

@@ -1,6 +1,7 @@
 namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 {
     using Elvarel.Infrastructure.BelreZo.MitavikReportStyles;
+    using Elvarel.Infrastructure.BelreZo.QiaReportStyles;
 
     /// <summary>
     /// Represents an image in the report.
@@ -8,6 +9,20 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
     public class MitavikReportImage : MitavikReportItem
     {
         private ImageStyles backing_style;
+
+        public MitavikReportImage(double left, double top, double width, double height, MIMEType mimeType, string value)
+            : base(left, top, width, height, "Image")
+        {
+            this.Style = new ImageStyles();
+            this.Style.MimeType = mimeType;
+            this.Style.Value = value;
+        }
+
+        public MitavikReportImage(double left, double top, double width, double height, MIMEType mimeType, ImageSource source, string value)
+            : this(left, top, width, height, mimeType, value)
+        {
+            this.Style.Source = source;
+        }
 
         /// <summary>
         /// Gets a collection of style properties for the item.

@@ -8,6 +8,12 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 	{
 		private LabelStyles style;
 
+		public MitavikReportLabel(double left, double top, double width, double height, string text) : base(left, top, width, height, "Label")
+		{
+			this.Style = new LabelStyles();
+			this.Style.Text = text;
+		}
+
 		public LabelStyles Style
 		{
 			get

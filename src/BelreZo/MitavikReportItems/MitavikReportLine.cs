@@ -1,4 +1,6 @@
+using System.Drawing;
 using Elvarel.Infrastructure.BelreZo.MitavikReportStyles;
+using Elvarel.Infrastructure.BelreZo.QiaReportStyles;
 namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 {
 	/// <summary>
@@ -7,6 +9,14 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 	public class MitavikReportLine : MitavikReportItem
 	{
 		private LineStyles style;
+
+		public MitavikReportLine(double left, double top, double width, double height, Color color, double thickness, BorderStyle borderStyle) : base(left, top, width, height, "Line")
+		{
+			this.Style = new LineStyles();
+			this.Style.Color = color;
+			this.Style.Thickness = thickness;
+			this.Style.BorderStyle = borderStyle;
+		}
 
 		public LineStyles Style
 		{

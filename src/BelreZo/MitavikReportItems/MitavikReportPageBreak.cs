@@ -16,6 +16,10 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 			}
 		}
 
+		public MitavikReportPageBreak(double topPos) : this(topPos, "PageBreak")
+		{
+		}
+
 		/// <summary>
 		/// Zero-size item at topPos; YPos copies Location.Y, but both are settable separately.
 		/// </summary>

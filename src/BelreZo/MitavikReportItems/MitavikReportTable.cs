@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Elvarel.Infrastructure.BelreZo.MitavikReportStyles;
+using Elvarel.Infrastructure.BelreZo.QiaReportStyles;
 namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 {
 	/// <summary>
@@ -26,6 +27,12 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 		private MitavikGroupingColumn groupingColumn;
 
 		private TableLayoutDirection tableLayoutDirection;
+
+		public MitavikReportTable(double left, double top, double width, double height) : base(left, top, width, height, "Table")
+		{
+			this.Style = new TableStyles();
+			this.Columns = new List<MitavikTableColumn>();
+		}
 
 		public TableStyles Style
 		{

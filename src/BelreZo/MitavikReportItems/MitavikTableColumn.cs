@@ -19,6 +19,20 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 
 		private DataFieldStyles dataCellStyle;
 
+		/// <summary>
+		/// The styles must exist before Caption and Content, which write their Text.
+		/// </summary>
+		public MitavikTableColumn(double width, double height, bool isFixedWidth, string header, string value)
+		{
+			this.ColumnHeaderStyle = new LabelStyles();
+			this.DataCellStyle = new DataFieldStyles();
+			this.Width = width;
+			this.Height = height;
+			this.IsFixedWidth = isFixedWidth;
+			this.Caption = header;
+			this.Content = value;
+		}
+
 		public string Name
 		{
 			get

@@ -4,6 +4,7 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportRegions
     using System.Drawing;
     using Elvarel.Infrastructure.BelreZo.MitavikReportItems;
     using Elvarel.Infrastructure.BelreZo.MitavikReportStyles;
+    using Elvarel.Infrastructure.BelreZo.QiaReportStyles;
 
     /// <summary>
     /// Represents a container for a group of <see cref="MitavikReportItem"/> objects.

@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using Elvarel.Infrastructure.BelreZo.QiaReportStyles;
 
 namespace Elvarel.Infrastructure.BelreZo.MitavikReportStyles
 {

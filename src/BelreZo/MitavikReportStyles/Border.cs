@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Reflection;
+using Elvarel.Infrastructure.BelreZo.QiaReportStyles;
 
 namespace Elvarel.Infrastructure.BelreZo.MitavikReportStyles
 {

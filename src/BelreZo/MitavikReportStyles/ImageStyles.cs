@@ -1,4 +1,5 @@
 using System.Reflection;
+using Elvarel.Infrastructure.BelreZo.QiaReportStyles;
 
 namespace Elvarel.Infrastructure.BelreZo.MitavikReportStyles
 {

@@ -13,19 +13,21 @@ namespace Elvarel.Infrastructure.Reporting.RawReportItems
         private PageBreak pageBreak;
 
         /// <summary>
-        /// Both constructors create the item list and set KeepTogether, so a deserialized rectangle
-        /// and one built in code start alike.
+        /// Both constructors create the item list and page break and set KeepTogether, so a
+        /// deserialized rectangle and one built in code start alike.
         /// </summary>
         public Rectangle()
         {
             reportItems = new List<ReportItem>();
             KeepTogether = true;
+            PageBreak = new PageBreak();
         }
 
         public Rectangle(string name, string top, string left, string height, string width) : base(name, top, left, height, width)
         {
             reportItems = new List<ReportItem>();
             KeepTogether = true;
+            PageBreak = new PageBreak();
         }
 
         /// <summary>

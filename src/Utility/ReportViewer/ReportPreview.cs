@@ -5,7 +5,7 @@ using System.IO;
 using Ralsatra.ApplicationFramework.Foundation.Exceptions;
 using Ralsatra.ApplicationFramework.Internationalization;
 
-using Elvarel.Infrastructure.Resources.ErrorMessages;
+using MessageKeys = Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys;
 
 namespace Elvarel.Infrastructure.Utility.ReportViewer
 {

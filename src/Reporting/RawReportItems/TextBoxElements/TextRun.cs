@@ -4,8 +4,8 @@ using Elvarel.Infrastructure.RawReportItems;
 namespace Elvarel.Infrastructure.Reporting.RawReportItems.TextBoxElements
 {
     /// <summary>
-    /// A styled piece of text in a textbox. Only a constructor with a value exists, so every run is
-    /// given a value when it is created.
+    /// A styled piece of text in a textbox. Every run is given a value when it is created, an empty
+    /// one by the parameterless constructor.
     /// </summary>
     [SerializableAttribute()]
     public class TextRun 
@@ -14,6 +14,10 @@ namespace Elvarel.Infrastructure.Reporting.RawReportItems.TextBoxElements
         private string value;
         private string markupType;
         private Style style;
+
+        public TextRun() : this(string.Empty)
+        {
+        }
 
         public TextRun(string value)
         {

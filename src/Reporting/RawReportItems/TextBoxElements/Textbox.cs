@@ -4,7 +4,7 @@ using Elvarel.Infrastructure.RawReportItems;
 namespace Elvarel.Infrastructure.Reporting.RawReportItems.TextBoxElements
 {
     /// <summary>
-    /// Unlike Rectangle it has no constructor, so CanGrow, CanShrink and KeepTogether start false.
+    /// Unlike Rectangle, CanGrow, CanShrink and KeepTogether start false.
     /// </summary>
     [System.Serializable]
     public class Textbox : ReportItem
@@ -15,6 +15,18 @@ namespace Elvarel.Infrastructure.Reporting.RawReportItems.TextBoxElements
         private bool canShrink;
         private string hideDuplicates;
         private bool keepTogether;
+
+        public Textbox()
+        {
+            paragraphs = new List<Paragraph>();
+            ActionInfo = new ActionInfo();
+        }
+
+        public Textbox(string name, string top, string left, string height, string width) : base(name, top, left, height, width)
+        {
+            paragraphs = new List<Paragraph>();
+            ActionInfo = new ActionInfo();
+        }
 
         public ActionInfo ActionInfo {
             get {

@@ -2,7 +2,7 @@ using Elvarel.Infrastructure.Configurations;
 using Elvarel.Infrastructure.RexFile;
 using Elvarel.Infrastructure.RexFile.FourthLevel;
 using Elvarel.Infrastructure.RexFile.ThirdLevel;
-using Elvarel.Infrastructure.Resources.ErrorMessages;
+using MessageKeys = Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys;
 using Elvarel.ObjectModel;
 using Elvarel.ObjectModel.DataTypes;
 using Elvarel.ObjectModel.Profiles.Assay.Run;

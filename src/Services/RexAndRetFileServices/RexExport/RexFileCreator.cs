@@ -8,7 +8,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using Elvarel.Infrastructure.Interfaces;
 using Elvarel.Infrastructure.RexFile;
-using Elvarel.Infrastructure.Services.RexAndEvalServices;
 using Elvarel.ObjectModel.DataTypes;
 using Elvarel.ObjectModel.Experiments;
 using Elvarel.ObjectModel.Experiments.RunResult;
@@ -233,9 +232,9 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                 this.mThis.Rotor = 0; // Unknown rotor
             }
 
-            this.mThis.HighSpeedRotor = 1; // Deprecated
+            this.mThis.HighSpeedRotor = "1"; // Deprecated
             this.mThis.ReactionVolume = this.mExperiment.ReactionVolume;
-            this.mThis.Samples.TranslatedRows = 0;  // Deprecated?
+            this.mThis.Samples.TranslatedRows = "0";  // Deprecated?
             this.mThis.Samples.Format = "1x1";  // Deprecated?
         }
 
@@ -295,7 +294,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                         {
                             Name = tempAssay.ProfileName + " - " + target.TargetProfileName,
                             ConcentrationUnit = concentrationUnit,
-                            Suitability = { SuitableForAll = 0, ChannelType = GetChannelKeyFromChannelSetupKey(GetChannelSetupNameByAcquisitionSetupKey(cs)) }
+                            Suitability = { SuitableForAll = Constants.XmlFalse, ChannelType = GetChannelKeyFromChannelSetupKey(GetChannelSetupNameByAcquisitionSetupKey(cs)) }
                         };
                     }
 
@@ -336,7 +335,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
             if (tempSample != null && tempSample.Targets.Any(item => item.TargetProfileName == target.TargetProfileName && item.TubePositions.Contains(i)))
             {
                 this.SetSampleType(sampleNode, tempAssay, tempSample, target, i);
-                sampleNode.Selected = 1;
+                sampleNode.Selected = Constants.XmlTrue;
             }
 
             var tempAssayProfile = this.mAssayProfiles.Where(profile => profile.AssayProfileKey == tempAssay.AssayProfileKey).FirstOrDefault();
@@ -551,7 +550,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                 };
 
                 // If Melting
-                if (key.RunProfileEntryType == RunProfileEntryType.Melting)
+                if (key.RunProfileEntryType == RunProfileEntryType.Melt)
                 {
                     var meltRunProfileEntries = from meltEntry in this.mExperiment.MergedRunProfile.RunProfileEntries where meltEntry is MeltRunProfileEntry select meltEntry as MeltRunProfileEntry;
                     var meltRunProfEntryByMeltKey = from meltProfEntry in meltRunProfileEntries where meltProfEntry.AcquisitionSetupKeys.Contains(key) select meltProfEntry;
@@ -582,7 +581,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                     {
                         rawChannelNode.Reading.Add(RexUtilities.CurveToRexDoubleString(acquisition.RawData.Curve, -1));
 
-                        if (acquisition.AcquisitionSetupKey.RunProfileEntryType == RunProfileEntryType.Melting)
+                        if (acquisition.AcquisitionSetupKey.RunProfileEntryType == RunProfileEntryType.Melt)
                         {
                             // Each acquisition overwrites MinXPoints, so the last acquisition read
                             // for a channel decides it. Melting curves count one extra point: a

@@ -6,15 +6,10 @@ using Elvarel.Infrastructure.Exceptions;
 using Elvarel.Infrastructure.Interfaces;
 using Elvarel.Infrastructure.Interfaces.Plugins;
 using Elvarel.Infrastructure.RexFile;
-using Elvarel.Infrastructure.RexFile.FifthLevel;
-using Elvarel.Infrastructure.RexFile.FirstLevel;
 using Elvarel.Infrastructure.RexFile.FourthLevel;
 using Elvarel.Infrastructure.RexFile.SecondLevel;
 using Elvarel.Infrastructure.RexFile.ThirdLevel;
-using Elvarel.Infrastructure.RexFile.ZeroLevel;
-using Elvarel.Infrastructure.Resources.ErrorMessages;
-using Elvarel.Infrastructure.Services.RexAndRetFileServices.ConvertHelpers;
-using Elvarel.Infrastructure.Services.RexAndRetFileServices.FluentXmlValidate;
+using MessageKeys = Elvarel.Infrastructure.Resources.ErrorMessages.MessageKeys;
 using Elvarel.ObjectModel.Profiles.Assay;
 using Elvarel.ObjectModel.Profiles.Assay.Run;
 using Microsoft.Practices.Composite.Events;
@@ -26,7 +21,7 @@ using Ralsatra.ApplicationFramework.Foundation.Utility;
 using Ralsatra.ApplicationFramework.Internationalization;
 using ExceptionHandlingExtensionMethods =
     Ralsatra.ApplicationFramework.Foundation.Utility.ExceptionHandlingExtensionMethods;
-using IMasterDataService = Elvarel.Infrastructure.Services.MasterDataService.IMasterDataService;
+using IMasterDataService = Elvarel.Infrastructure.Services.IMasterDataService;
 using PersistenceException = Ralsatra.ApplicationFramework.Foundation.Exceptions.PersistenceException;
 using RalsatraException = Ralsatra.ApplicationFramework.Foundation.Exceptions.RalsatraException;
 using SampleNode = Elvarel.Infrastructure.RexFile.FourthLevel.SampleNode;
@@ -819,7 +814,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexImport
                             {
                                 acquisitionSetupKey.CyclingStepNumber = cycleStep;
                                 acquisitionSetupKey.RunProfileEntryIndex = cycleNodeIndex;
-                                acquisitionSetupKey.RunProfileEntryType = Elvarel.ObjectModel.DataTypes.RunProfileEntryType.Cycle;
+                                acquisitionSetupKey.RunProfileEntryType = Elvarel.ObjectModel.DataTypes.RunProfileEntryType.Cycling;
                                 return acquisitionSetupKey;
                             }
                         }

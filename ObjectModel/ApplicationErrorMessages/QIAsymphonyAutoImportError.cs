@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.ApplicationErrorMessages
+{
+    [Serializable]
+    public class QIAsymphonyAutoImportError
+    {
+    }
+}

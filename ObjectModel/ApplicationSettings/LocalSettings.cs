@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.ApplicationSettings
+{
+    [Serializable]
+    public class LocalSettings
+    {
+    }
+}

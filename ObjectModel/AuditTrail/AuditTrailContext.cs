@@ -1,0 +1,6 @@
+namespace Elvarel.ObjectModel.AuditTrail
+{
+    public enum AuditTrailContext
+    {
+    }
+}

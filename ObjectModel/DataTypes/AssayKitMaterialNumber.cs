@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.DataTypes
+{
+    [Serializable]
+    public class AssayKitMaterialNumber
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Elvarel.ObjectModel.DataTypes
+{
+    public enum AssayStatus
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Elvarel.ObjectModel.DataTypes
+{
+    public enum CalibrationStatus
+    {
+        UNKNOWN
+    }
+}

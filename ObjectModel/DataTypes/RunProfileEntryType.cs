@@ -1,0 +1,8 @@
+namespace Elvarel.ObjectModel.DataTypes
+{
+    public enum RunProfileEntryType
+    {
+        Cycling,
+        Melt
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using Ralsatra.ApplicationFramework.Foundation.Model;
+
+namespace Elvarel.ObjectModel.DataTypes
+{
+    [Serializable]
+    public class SampleRelease : ObjectModelBase
+    {
+        public SampleReleaseStatus ReleaseStatus { get; set; }
+    }
+}

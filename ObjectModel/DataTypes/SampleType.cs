@@ -1,0 +1,11 @@
+namespace Elvarel.ObjectModel.DataTypes
+{
+    public enum SampleType
+    {
+        Test,
+        Control,
+        Empty,
+        Sample,
+        PositioningCheck
+    }
+}

@@ -1,0 +1,8 @@
+namespace Elvarel.ObjectModel.DataTypes
+{
+    public enum TargetType
+    {
+        SpecificTarget,
+        QuantificationReference
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.Domain
+{
+    [Serializable]
+    public class DiagramRun
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.Experiments
+{
+    [Serializable]
+    public class SpecificTarget : Target
+    {
+    }
+}

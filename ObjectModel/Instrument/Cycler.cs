@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.Instrument
+{
+    [Serializable]
+    public class Cycler : InstrumentBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.Instrument.Rotor
+{
+    [Serializable]
+    public class ShootLocation
+    {
+    }
+}

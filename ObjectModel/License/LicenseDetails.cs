@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.License
+{
+    [Serializable]
+    public class LicenseDetails
+    {
+    }
+}

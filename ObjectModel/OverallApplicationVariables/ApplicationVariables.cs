@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.OverallApplicationVariables
+{
+    [Serializable]
+    public class ApplicationVariables
+    {
+    }
+}

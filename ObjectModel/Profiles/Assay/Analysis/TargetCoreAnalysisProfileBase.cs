@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.Profiles.Assay.Analysis
+{
+    [Serializable]
+    public class TargetCoreAnalysisProfileBase
+    {
+    }
+}

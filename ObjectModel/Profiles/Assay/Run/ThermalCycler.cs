@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.Profiles.Assay.Run
+{
+    [Serializable]
+    public class ThermalCycler
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.Profiles.Base
+{
+    [Serializable]
+    public class ColorToneMixer
+    {
+    }
+}

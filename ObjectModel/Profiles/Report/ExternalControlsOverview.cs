@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.Profiles.Report
+{
+    [Serializable]
+    public class ExternalControlsOverview
+    {
+    }
+}

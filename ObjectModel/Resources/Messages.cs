@@ -1,0 +1,6 @@
+namespace Elvarel.ObjectModel.Resources
+{
+    public class Messages
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Elvarel.ObjectModel.Runs
+{
+    public enum UpstreamStatus
+    {
+    }
+}

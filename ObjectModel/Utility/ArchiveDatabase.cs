@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.Utility
+{
+    [Serializable]
+    public class ArchiveDatabase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.Versioning
+{
+    [Serializable]
+    public class ApplicationVersion
+    {
+    }
+}

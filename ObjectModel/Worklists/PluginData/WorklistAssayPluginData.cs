@@ -1,0 +1,9 @@
+using System;
+
+namespace Elvarel.ObjectModel.Worklists.PluginData
+{
+    [Serializable]
+    public class WorklistAssayPluginData
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Elvarel.Infrastructure.BelreZo.MitavikReportStyles
+{
+    public class ReportRegionStyles : CommonStyles
+    {
+    }
+}

@@ -1,0 +1,27 @@
+// Stand-in for the Report Viewer control for Windows Forms (Microsoft.Reporting.WinForms), which no package registry
+// serves: compile-only, the report data source and the viewer control as types.
+using System.Windows.Forms;
+
+namespace Microsoft.Reporting.WinForms
+{
+    public class ReportDataSource
+    {
+        public ReportDataSource()
+        {
+        }
+
+        public ReportDataSource(string name, object value)
+        {
+            Name = name;
+            Value = value;
+        }
+
+        public string Name { get; set; }
+
+        public object Value { get; set; }
+    }
+
+    public class ReportViewer : UserControl
+    {
+    }
+}
