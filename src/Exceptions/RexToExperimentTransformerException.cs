@@ -95,6 +95,7 @@ namespace Elvarel.Infrastructure.Exceptions
         /// </summary>
         protected RexToExperimentTransformerException(SerializationInfo serializationInfo, StreamingContext streamingContext) : base(serializationInfo, streamingContext)
         {
+            this.FileLoadError = (bool?)serializationInfo.GetValue("FileLoadError", typeof(bool?));
         }
 
         #endregion EXCEPTION CONSTRUCTORS

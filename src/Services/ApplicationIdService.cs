@@ -140,7 +140,7 @@ namespace Elvarel.Infrastructure.Services
 
                 // open registry key read/write and store the application id.
                 regKey = local.OpenSubKey(TargetSubKeyPath, true);
-                regKey.SetValue(ApplicationIdKeyPath, Guid.NewGuid(), RegistryValueKind.String);
+                regKey.SetValue(ApplicationIdKeyPath, Guid.NewGuid().ToString(), RegistryValueKind.String);
             }
         }
 

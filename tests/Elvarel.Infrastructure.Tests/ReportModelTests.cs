@@ -228,9 +228,9 @@ namespace Elvarel.Infrastructure.Tests
             var small = table.AddColumnRelativeWidth(1, "C", "=c");
             var large = table.AddColumnRelativeWidth(3, "D", "=d");
             table.FreezeColumnWidths();
-            table.FreezeColumnWidths();
             Assert.Equal(1.75, small.Width, 9);
             Assert.Equal(5.25, large.Width, 9);
+            Assert.True(small.IsFixedWidth && large.IsFixedWidth);
 
             var grouped = new BodyRegion().AddTable(0, 0, 10, 5);
             grouped.AddColumnFixedWidth(2, "A", "=a");

@@ -501,7 +501,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                 ChannelTypeNode channelTypeNode = new ChannelTypeNode
                 {
                     Name = setup.Name,
-                    Detector = RexUtilities.DetectorWavelengthToIndex(setup.Detector, setup.DetectorUnit == "nm"),
+                    Detector = RexUtilities.DetectorWavelengthToIndex(setup.Detector, setup.DetectorUnit == "hp"),
                     Source = RexUtilities.SourceWavelengthToIndex(setup.Source),
                     Key = RexUtilities.CreateRexChannelReferenceKey(setup)
                 };                

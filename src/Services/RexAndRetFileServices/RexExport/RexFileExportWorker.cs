@@ -31,6 +31,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
         private readonly IRalsatraLoggerFacade logger;
         private RexFileExportArgs parameters;
         private RexFileCreator rexFileCreator;
+        private bool aborted;
 
         public RexFileExportWorker(string name, ServiceHandle handle, IEventAggregator eventAggregator, IDispatcher dispatcher, IRalsatraLoggerFacade logger) : base(name, handle, eventAggregator, dispatcher, logger)
         {
@@ -190,6 +191,8 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
         /// error.
         /// </summary>
         private void AbortExport() {
+            if (aborted) return;
+            aborted = true;
             InvalidateResult();
             var message = new RalsatraMessage(Elvarel.Infrastructure.Resources.Messages.MessageKeys.RexFileExportService_Canceled);
             SendCompletedEvent(new RexFileExportCompletedArgs(new RexServiceException(message), true, Handle, resultValue));

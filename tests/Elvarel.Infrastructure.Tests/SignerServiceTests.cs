@@ -1,0 +1,66 @@
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
+using Elvarel.Infrastructure.Services;
+using Elvarel.Infrastructure.RexFile;
+using Elvarel.Infrastructure.Services.RexAndRetFileServices;
+using Microsoft.Practices.Unity;
+using Ralsatra.ApplicationFramework.Foundation.Exceptions;
+using Xunit;
+
+namespace Elvarel.Infrastructure.Tests
+{
+    [Collection("RunFiles")]
+    public class SignerServiceTests
+    {
+        private class OtherFile : SignatureInfo
+        {
+        }
+
+        /// <summary>Writes the signed object as RexFileCreator.SerializeToFile does.</summary>
+        internal static void Write(string path, SignatureInfo signed)
+        {
+            var settings = new XmlWriterSettings { Encoding = Encoding.UTF8, Indent = true, CheckCharacters = true, NewLineOnAttributes = true, OmitXmlDeclaration = false, CloseOutput = true };
+            using (var writer = XmlWriter.Create(path, settings))
+            {
+                writer.WriteStartDocument();
+                new XmlSerializer(signed.GetType(), RexUtilities.ExtraTypes.ToArray()).Serialize(writer, signed);
+                writer.WriteEndDocument();
+            }
+        }
+
+        [Fact]
+        public void SignedFilesVerifyUntilAByteChanges()
+        {
+            var signer = new RunFileCaller().Container.Resolve<ISignerService>();
+            var path = Path.GetTempFileName();
+            var rex = new RexExperiment { RunId = "Run-001", OperatorName = "alice", Rotor = 72 };
+            signer.CreateSignature(rex);
+            Assert.Matches("^[0-9A-F]{32}$", rex.Signature);
+            Write(path, rex);
+            Assert.True(signer.VerifySignature(path));
+
+            // Lines above the signature are rebuilt with the platform's line ends; those below are hashed as read.
+            var text = File.ReadAllText(path);
+            var split = text.IndexOf("<Signature>");
+            File.WriteAllText(path, text.Substring(0, split).Replace("\n", "\r\n") + text.Substring(split), Encoding.UTF8);
+            Assert.True(signer.VerifySignature(path));
+            File.WriteAllText(path, text.Replace("alice", "alicf"), Encoding.UTF8);
+            Assert.False(signer.VerifySignature(path));
+
+            var ret = new RetTemplate { OperatorName = "bob" };
+            signer.CreateSignature(ret);
+            Write(path, ret);
+            Assert.True(signer.VerifySignature(path));
+
+            File.WriteAllText(path, text.Replace(rex.Signature, string.Empty), Encoding.UTF8);
+            Assert.Equal("SignerService_FailedSignatureValidation", TestSupport.KeyOf(Assert.Throws<RalsatraException>(() => signer.VerifySignature(path))));
+            File.Delete(path);
+            Assert.Equal("SignerService_FailedReadingFile", TestSupport.KeyOf(Assert.Throws<RalsatraException>(() => signer.VerifySignature(path))));
+            Assert.Equal("SignerService_FailedReadingFile", TestSupport.KeyOf(Assert.Throws<RalsatraException>(() => signer.VerifySignature(string.Empty))));
+            Assert.Equal("SignerService_UnsupportedFileType", TestSupport.KeyOf(Assert.Throws<RalsatraException>(() => signer.CreateSignature(new OtherFile()))));
+        }
+    }
+}
