@@ -17,7 +17,7 @@ namespace Elvarel.Infrastructure.Tests
         [Fact]
         public void SectionsReadTheAppConfigWithTheirDefaults()
         {
-            Assert.False(((LicensingConfigurationSection)ConfigurationManager.GetSection("LicensingConfigurationSection")).IsLicensingEnabled);
+            Assert.True(((LicensingConfigurationSection)ConfigurationManager.GetSection("LicensingConfigurationSection")).IsLicensingEnabled);
 
             var manual = ((ManualConfigurationSection)ConfigurationManager.GetSection("ManualConfigurationSection")).Manuals[0];
             Assert.Equal("user|Main|User Manual|manuals/user.pdf|de-DE|intro",

@@ -84,6 +84,7 @@ namespace Elvarel.Infrastructure.Tests
 
                         var root = proxy.UnproxyObjectTree(sessionFactory, 1);
                         Assert.Equal(typeof(Node), root.GetType());
+                        Assert.Same(root, root.Unproxy());
                         Assert.Equal("root", root.Name);
                         Assert.Null(root.Children);
                         Assert.Equal(typeof(Node), root.Ref.GetType());

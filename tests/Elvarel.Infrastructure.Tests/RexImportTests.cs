@@ -5,7 +5,6 @@ using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 using Elvarel.Infrastructure.Exceptions;
-using Elvarel.Infrastructure.Interfaces;
 using Elvarel.Infrastructure.Interfaces.Plugins;
 using Elvarel.Infrastructure.RexFile;
 using Elvarel.Infrastructure.RexFile.FourthLevel;
@@ -62,7 +61,7 @@ namespace Elvarel.Infrastructure.Tests
             }
         }
 
-        /// <summary>Rotor 72, hold 95/600, 40 cycles of 95/15 and 60/30 acquiring both channels; one page, a tube per sample type.</summary>
+        /// <summary>Rotor 72, hold 95/600, 40 cycles of 95/15 and 60/30 acquiring both channels; one page, a tube per sample type; tube t reads "t c.5  3" in channel c.</summary>
         private static RexExperiment Rex(params int[] sampleTypes)
         {
             var rex = new RexExperiment { RunId = "Run-001", OperatorName = "alice", Rotor = 72 };

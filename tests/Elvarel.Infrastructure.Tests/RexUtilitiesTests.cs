@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Elvarel.Infrastructure.Resources;
 using Elvarel.Infrastructure.Services.RexAndRetFileServices;
 using Elvarel.ObjectModel.DataTypes;

@@ -128,6 +128,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexImport
             // The export is repackaged as a run template so the template import service can map
             // its run profile.
             RetTemplate retTemplate = FillRetTemplate( rexExperiment );
+            _compatibilityConflictMessages.Clear();
 
             var runProfile = _container.Resolve<IRetFileImportService>().MapRunProfile( retTemplate );
 
@@ -390,11 +391,11 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexImport
 
                     var detectorResult = RexUtilities.DetectorIndexToWavelength( detector );
 
-                    // Item2 has to agree with whether the profile gives its detector unit as "NM".
+                    // Item2, the high-pass flag, has to agree with the profile's detector unit being "hp".
                     if( channelSetup == null
                         || RexUtilities.SourceIndexToWavelength( source ) != channelSetup.Source
                         || channelSetup.Detector != detectorResult.Item1
-                        || ( channelSetup.DetectorUnit == "NM" ) != detectorResult.Item2 ) // Not NM => Color
+                        || ( channelSetup.DetectorUnit == RexUtilities.WavelengthUnitHp ) != detectorResult.Item2 )
                     {
                         _compatibilityConflictMessages.Add( new RalsatraMessage( MessageKeys.RexToExperimentTransformer_RexColorChannelsDoNotMatch_msg, rawChannelNode.ChannelTypeRef ) );
                     }
