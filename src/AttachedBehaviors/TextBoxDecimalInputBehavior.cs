@@ -109,9 +109,9 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
         private static string PluginConstants()
         {
             var stringBuilder = new StringBuilder();
-            stringBuilder.Append("F");
+            stringBuilder.Append("0.");
 
-            // With a limit of 15 this gives "F" followed by 14 '#' characters.
+            // With a limit of 15 this gives "0." followed by 14 '#' characters: up to 14 decimals, no trailing zeros.
             for (var i = 0; i < DecimalInputMaxLength - 1; i++)
             {
                 stringBuilder.Append("#");

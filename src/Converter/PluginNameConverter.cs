@@ -36,12 +36,12 @@ namespace Elvarel.Infrastructure.Converter
             object parameter,
             CultureInfo culture)
         {
-            string nameToConvert = (string)value;
-
             if (value == DependencyProperty.UnsetValue)
             {
                 return null;
             }
+
+            string nameToConvert = (string)value;
 
             IPluginManager pluginManager = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<IPluginManager>();
             foreach (IPluginModule plugin in pluginManager.AllPlugins)

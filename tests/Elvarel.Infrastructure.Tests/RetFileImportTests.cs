@@ -66,7 +66,7 @@ namespace Elvarel.Infrastructure.Tests
             ret.Samples.Page[0].Sample.Add(new SampleNode { Name = "S1", TubePosition = 1 });
             container.Resolve<ISignerService>().CreateSignature(ret);
             var path = Path.GetTempFileName();
-            SignerServiceTests.Write(path, ret);
+            RunFileCaller.Write(path, ret);
 
             var profile = service.ImportRetFile(path);
             Assert.True(profile.AutoGainBefore);

@@ -92,13 +92,7 @@ namespace Elvarel.Infrastructure.Tests
         {
             caller.Container.Resolve<ISignerService>().CreateSignature(rex);
             var path = Path.Combine(folder, Guid.NewGuid() + ".rex");
-            var settings = new XmlWriterSettings { Encoding = Encoding.UTF8, Indent = true, CheckCharacters = true, NewLineOnAttributes = true, OmitXmlDeclaration = false, CloseOutput = true };
-            using (var writer = XmlWriter.Create(path, settings))
-            {
-                writer.WriteStartDocument();
-                new XmlSerializer(typeof(RexExperiment), RexUtilities.ExtraTypes.ToArray()).Serialize(writer, rex);
-                writer.WriteEndDocument();
-            }
+            RunFileCaller.Write(path, rex);
 
             return path;
         }

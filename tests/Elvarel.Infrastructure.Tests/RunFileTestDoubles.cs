@@ -2,8 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
 using Elvarel.Infrastructure.Interfaces;
+using Elvarel.Infrastructure.RexFile;
 using Elvarel.Infrastructure.Services;
+using Elvarel.Infrastructure.Services.RexAndRetFileServices;
 using Elvarel.Infrastructure.Services.RexAndRetFileServices.RetFileHandling;
 using Elvarel.Infrastructure.Services.RexAndRetFileServices.RexImport;
 using Elvarel.ObjectModel.DataTypes;
@@ -46,6 +51,18 @@ namespace Elvarel.Infrastructure.Tests
             Container.RegisterInstance<IPluginManager>(Plugins);
             Container.RegisterInstance<IUnitOfWorkFactory>(new NoUnitOfWork());
             ServiceLocator.SetLocatorProvider(() => new UnityServiceLocator(Container));
+        }
+
+        /// <summary>Writes the signed object as RexFileCreator.SerializeToFile does.</summary>
+        public static void Write(string path, SignatureInfo signed)
+        {
+            var settings = new XmlWriterSettings { Encoding = Encoding.UTF8, Indent = true, CheckCharacters = true, NewLineOnAttributes = true, OmitXmlDeclaration = false, CloseOutput = true };
+            using (var writer = XmlWriter.Create(path, settings))
+            {
+                writer.WriteStartDocument();
+                new XmlSerializer(signed.GetType(), RexUtilities.ExtraTypes.ToArray()).Serialize(writer, signed);
+                writer.WriteEndDocument();
+            }
         }
     }
 

@@ -19,18 +19,6 @@ namespace Elvarel.Infrastructure.Tests
         {
         }
 
-        /// <summary>Writes the signed object as RexFileCreator.SerializeToFile does.</summary>
-        internal static void Write(string path, SignatureInfo signed)
-        {
-            var settings = new XmlWriterSettings { Encoding = Encoding.UTF8, Indent = true, CheckCharacters = true, NewLineOnAttributes = true, OmitXmlDeclaration = false, CloseOutput = true };
-            using (var writer = XmlWriter.Create(path, settings))
-            {
-                writer.WriteStartDocument();
-                new XmlSerializer(signed.GetType(), RexUtilities.ExtraTypes.ToArray()).Serialize(writer, signed);
-                writer.WriteEndDocument();
-            }
-        }
-
         [Fact]
         public void SignedFilesVerifyUntilAByteChanges()
         {
@@ -39,7 +27,7 @@ namespace Elvarel.Infrastructure.Tests
             var rex = new RexExperiment { RunId = "Run-001", OperatorName = "alice", Rotor = 72 };
             signer.CreateSignature(rex);
             Assert.Matches("^[0-9A-F]{32}$", rex.Signature);
-            Write(path, rex);
+            RunFileCaller.Write(path, rex);
             Assert.True(signer.VerifySignature(path));
 
             // Lines above the signature are rebuilt with the platform's line ends; those below are hashed as read.
@@ -52,7 +40,7 @@ namespace Elvarel.Infrastructure.Tests
 
             var ret = new RetTemplate { OperatorName = "bob" };
             signer.CreateSignature(ret);
-            Write(path, ret);
+            RunFileCaller.Write(path, ret);
             Assert.True(signer.VerifySignature(path));
 
             File.WriteAllText(path, text.Replace(rex.Signature, string.Empty), Encoding.UTF8);

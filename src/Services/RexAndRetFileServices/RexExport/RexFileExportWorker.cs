@@ -191,7 +191,10 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
         /// error.
         /// </summary>
         private void AbortExport() {
-            if (aborted) return;
+            if (aborted) {
+                return;
+            }
+
             aborted = true;
             InvalidateResult();
             var message = new RalsatraMessage(Elvarel.Infrastructure.Resources.Messages.MessageKeys.RexFileExportService_Canceled);
