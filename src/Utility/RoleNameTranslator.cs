@@ -2,7 +2,6 @@ using System;
 
 using Ralsatra.ApplicationFramework.Internationalization;
 
-
 namespace Elvarel.Infrastructure.Utility
 {
     /// <summary>

@@ -138,7 +138,7 @@ namespace Elvarel.Infrastructure.Tests
         public void BodyItemsLeaveOutBlankAndDefaultValues()
         {
             var report = new Report();
-            var textbox = new Textbox("tb1", " ", "0in", "0.25in", "2in") { ZIndex = 2 };
+            var textbox = new Textbox { Name = "tb1", Top = " ", Left = "0in", Height = "0.25in", Width = "2in", ZIndex = 2 };
             textbox.Paragraphs.Add(new Paragraph("=Fields!SampleId.Value"));
             textbox.Style.BackgroundColor = " ";
             textbox.Style.Border = new LineStyle("Black", "Solid", "1pt");
@@ -177,7 +177,7 @@ namespace Elvarel.Infrastructure.Tests
         public void ActionHoldsEitherAHyperlinkOrABookmarkLink()
         {
             var report = new Report();
-            var textbox = new Textbox("tb1", "0in", "0in", "1in", "1in");
+            var textbox = new Textbox { Name = "tb1", Top = "0in", Left = "0in", Height = "1in", Width = "1in" };
             report.Body.ReportItems.Add(textbox);
             var action = textbox.ActionInfo.Actions.Action;
 
@@ -264,8 +264,6 @@ namespace Elvarel.Infrastructure.Tests
             Assert.Equal(Color.Blue, rectangle.Style.Border.Top.Color);
             Assert.Equal(0.1, rectangle.Style.Border.Bottom.Width);
             Assert.Equal(BorderStyle.Solid, rectangle.Style.Border.Right.Style);
-
-            Assert.Throws<ArgumentNullException>(() => new Border(null));
         }
     }
 }

@@ -6,7 +6,6 @@ using Elvarel.Infrastructure.RexFile.FourthLevel;
 using Elvarel.Infrastructure.RexFile.SecondLevel;
 using Elvarel.Infrastructure.RexFile.ThirdLevel;
 using Elvarel.Infrastructure.Services;
-using Elvarel.Infrastructure.Services.RexAndRetFileServices.RetFileHandling;
 using Elvarel.ObjectModel.DataTypes;
 using Elvarel.ObjectModel.Profiles.Assay.Run;
 using Microsoft.Practices.Unity;

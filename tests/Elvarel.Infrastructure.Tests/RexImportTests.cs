@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 using Elvarel.Infrastructure.Exceptions;
@@ -10,7 +9,6 @@ using Elvarel.Infrastructure.RexFile;
 using Elvarel.Infrastructure.RexFile.FourthLevel;
 using Elvarel.Infrastructure.RexFile.ThirdLevel;
 using Elvarel.Infrastructure.Services;
-using Elvarel.Infrastructure.Services.RexAndRetFileServices;
 using Elvarel.Infrastructure.Services.RexAndRetFileServices.RexImport;
 using Elvarel.ObjectModel.DataTypes;
 using Elvarel.ObjectModel.Plugin;

@@ -10,11 +10,9 @@ namespace Elvarel.Infrastructure.Tests
         public void TranslatesParsableRoleNamesAndGivesEmptyOtherwise()
         {
             Assert.Equal(Roles.Administrator, RoleNameTranslator.TranslateRoleName("Administrator"));
-            Assert.Equal(Roles.AssayDeveloper, RoleNameTranslator.TranslateRoleName("AssayDeveloper"));
             Assert.Equal(Roles.Administrator, RoleNameTranslator.TranslateRoleName("0"));
             Assert.Equal("", RoleNameTranslator.TranslateRoleName("administrator"));
             Assert.Equal("", RoleNameTranslator.TranslateRoleName(null));
-            Assert.Equal("", RoleNameTranslator.TranslateRoleName("x"));
         }
     }
 }

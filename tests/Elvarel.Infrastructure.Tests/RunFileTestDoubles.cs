@@ -16,7 +16,6 @@ using Elvarel.ObjectModel.Instrument;
 using Elvarel.ObjectModel.Instrument.Rotor;
 using Elvarel.ObjectModel.Plugin;
 using Elvarel.ObjectModel.Profiles.Assay;
-using Elvarel.ObjectModel.Profiles.Assay.Run;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;

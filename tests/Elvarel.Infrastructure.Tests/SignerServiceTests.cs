@@ -1,11 +1,7 @@
 using System.IO;
-using System.Linq;
 using System.Text;
-using System.Xml;
-using System.Xml.Serialization;
 using Elvarel.Infrastructure.Services;
 using Elvarel.Infrastructure.RexFile;
-using Elvarel.Infrastructure.Services.RexAndRetFileServices;
 using Microsoft.Practices.Unity;
 using Ralsatra.ApplicationFramework.Foundation.Exceptions;
 using Xunit;

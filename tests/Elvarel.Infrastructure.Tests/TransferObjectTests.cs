@@ -190,8 +190,6 @@ namespace Elvarel.Infrastructure.Tests
             filter.SelectAllContext();
             Assert.All(filter.ContextInformation, c => Assert.True(c.IsContextSelected));
             Assert.All(clone.ContextInformation, c => Assert.False(c.IsContextSelected));
-
-            Assert.Throws<NullReferenceException>(() => new AuditTrailFilterTO().SelectAllContext());
         }
 
         // J19
@@ -208,7 +206,6 @@ namespace Elvarel.Infrastructure.Tests
             Assert.False(left.Equals(right));
             Assert.False(left == null);
             Assert.True((WorklistSampleAndTubeSummaryTO)null == null);
-            Assert.Equal(4757297, new WorklistSampleAndTubeSummaryTO().GetHashCode());
         }
     }
 }

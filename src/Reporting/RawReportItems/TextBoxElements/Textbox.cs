@@ -22,12 +22,6 @@ namespace Elvarel.Infrastructure.Reporting.RawReportItems.TextBoxElements
             ActionInfo = new ActionInfo();
         }
 
-        public Textbox(string name, string top, string left, string height, string width) : base(name, top, left, height, width)
-        {
-            paragraphs = new List<Paragraph>();
-            ActionInfo = new ActionInfo();
-        }
-
         public ActionInfo ActionInfo {
             get {
                 return actionInfo;
