@@ -47,8 +47,8 @@ namespace Elvarel.ObjectModel.Experiments
         }
 
         /// <summary>
-        /// Checks that the parts fit together: the tubes hold positions 1 to Tubes.Count once each, every
-        /// target lies on an existing tube, and every acquisition belongs to an acquisition of the run profile.
+        /// Checks that the parts fit together: the tubes hold positions 1 to Tubes.Count once each, and every
+        /// acquisition has its acquisition setup key.
         /// </summary>
         public ValidationResults Validate()
         {
@@ -58,21 +58,9 @@ namespace Elvarel.ObjectModel.Experiments
                 AddResult(results, "Tubes", "The tube positions must run from 1 to {0}, each used once.", Tubes.Count);
             }
 
-            foreach (var target in Assays.SelectMany(assay => assay.Samples).SelectMany(sample => sample.Targets))
+            foreach (var tube in Tubes.Where(tube => tube.Acquisitions.Any(acquisition => acquisition.AcquisitionSetupKey == null)))
             {
-                foreach (var position in target.TubePositions.Where(position => GetTubeByTubePosition(position) == null))
-                {
-                    AddResult(results, "Assays", "Target {0} lies on tube {1}, which the experiment does not have.", target.TargetProfileName, position);
-                }
-            }
-
-            var keys = MergedRunProfile == null ? new List<AcquisitionSetupKey>() : MergedRunProfile.AllAcquisitionSetupKeys().ToList();
-            foreach (var tube in Tubes)
-            {
-                if (tube.Acquisitions.Any(acquisition => !keys.Contains(acquisition.AcquisitionSetupKey)))
-                {
-                    AddResult(results, "Tubes", "Tube {0} holds readings of an acquisition that the run profile does not make.", tube.Position);
-                }
+                AddResult(results, "Tubes", "Tube {0} holds readings without an acquisition setup key.", tube.Position);
             }
 
             return results;

@@ -8,7 +8,6 @@ namespace Ralsatra.ApplicationFramework.Foundation.Logging
     public enum RalsatraLogLevel
     {
         Debug,
-        Info,
         Warning,
         Warn = Warning,
         Error

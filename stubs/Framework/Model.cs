@@ -20,17 +20,10 @@ namespace Ralsatra.ApplicationFramework.Foundation.Model
             return DeepCopy(this, new Dictionary<object, object>(ReferenceComparer.Instance));
         }
 
-        /// <summary>Deep copy whose persistence identity is cleared.</summary>
+        /// <summary>Deep copy without persistence identity; the objects here carry none, so it is a plain deep copy.</summary>
         public object CloneWithoutPersistenceInformation()
         {
-            var clone = (CloneBase)Clone();
-            clone.ClearPersistenceInformation();
-            return clone;
-        }
-
-        /// <summary>Clears the persistence identity of a fresh clone; types with one override it.</summary>
-        protected virtual void ClearPersistenceInformation()
-        {
+            return Clone();
         }
 
         private static object DeepCopy(object source, IDictionary<object, object> copies)
@@ -42,7 +35,7 @@ namespace Ralsatra.ApplicationFramework.Foundation.Model
 
             var type = source.GetType();
             if (type.IsPrimitive || type.IsEnum || source is string || source is decimal || source is DateTime
-                || source is TimeSpan || source is Guid || source is Type || source is Delegate || source is Pointer)
+                || source is TimeSpan || source is Guid || source is Type || source is Delegate)
             {
                 return source;
             }
@@ -58,10 +51,9 @@ namespace Ralsatra.ApplicationFramework.Foundation.Model
                 var array = (Array)source;
                 var arrayCopy = (Array)array.Clone();
                 copies[source] = arrayCopy;
-                var index = 0;
-                foreach (var item in array)
+                for (var index = 0; index < array.Length; index++)
                 {
-                    arrayCopy.SetValue(DeepCopy(item, copies), GetIndices(array, index++));
+                    arrayCopy.SetValue(DeepCopy(array.GetValue(index), copies), index);
                 }
 
                 return arrayCopy;
@@ -80,19 +72,6 @@ namespace Ralsatra.ApplicationFramework.Foundation.Model
             }
 
             return copy;
-        }
-
-        private static int[] GetIndices(Array array, int flatIndex)
-        {
-            var indices = new int[array.Rank];
-            for (var dimension = array.Rank - 1; dimension >= 0; dimension--)
-            {
-                var length = array.GetLength(dimension);
-                indices[dimension] = array.GetLowerBound(dimension) + flatIndex % length;
-                flatIndex /= length;
-            }
-
-            return indices;
         }
 
         private sealed class ReferenceComparer : IEqualityComparer<object>

@@ -20,11 +20,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation
             get { return results.Count; }
         }
 
-        public bool IsValid
-        {
-            get { return results.Count == 0; }
-        }
-
         public void AddResult(ValidationResult result)
         {
             results.Add(result);
@@ -52,21 +47,12 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation
         public ValidationResult(string message, object target, string key, string tag, Validator validator)
         {
             Message = message;
-            Target = target;
             Key = key;
-            Tag = tag;
-            Validator = validator;
         }
 
         public string Message { get; private set; }
 
-        public object Target { get; private set; }
-
         public string Key { get; private set; }
-
-        public string Tag { get; private set; }
-
-        public Validator Validator { get; private set; }
     }
 
     public abstract class Validator
@@ -75,11 +61,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation
 
     public static class Validation
     {
-        public static ValidationResults Validate<T>(T target)
-        {
-            return Validate((object)target);
-        }
-
         /// <summary>
         /// Validates the target as its runtime type: each null [NotNullValidator] property gives a result keyed by the
         /// property name, then each [SelfValidation] method of a [HasSelfValidation] type adds its results.

@@ -6,19 +6,6 @@ namespace Microsoft.Reporting.WinForms
 {
     public class ReportDataSource
     {
-        public ReportDataSource()
-        {
-        }
-
-        public ReportDataSource(string name, object value)
-        {
-            Name = name;
-            Value = value;
-        }
-
-        public string Name { get; set; }
-
-        public object Value { get; set; }
     }
 
     public class ReportViewer : UserControl

@@ -114,14 +114,6 @@ namespace Microsoft.Practices.Unity
         internal Unity5Lifetime.LifetimeManager Inner { get; private set; }
     }
 
-    public class TransientLifetimeManager : LifetimeManager
-    {
-        public TransientLifetimeManager()
-            : base(new Unity5Lifetime.TransientLifetimeManager())
-        {
-        }
-    }
-
     /// <summary>One instance per registering container, disposed with it.</summary>
     public class ContainerControlledLifetimeManager : LifetimeManager
     {

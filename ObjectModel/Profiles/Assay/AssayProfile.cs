@@ -42,10 +42,5 @@ namespace Elvarel.ObjectModel.Profiles.Assay
         {
             return SampleProfiles.FirstOrDefault(sampleProfile => sampleProfile.Name == name);
         }
-
-        protected override void ClearPersistenceInformation()
-        {
-            Id = 0;
-        }
     }
 }
