@@ -160,15 +160,11 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
         {
             object item = null;
 
-            // Yields null when the index is at or beyond the item count, or when
-            // GetContainerFromIndex returns no container.
+            // Yields null when the index is at or beyond the item count. The item is taken from
+            // Items, so rows without a realized container are found too.
             if (this.AssociatedObject.Items.Count > 0 && this.AssociatedObject.Items.Count > index)
             {
-                var container = this.AssociatedObject.GetContainerFromIndex(index);
-                if (container != null)
-                {
-                    item = this.AssociatedObject.GetItemFromContainer(container);
-                }
+                item = this.AssociatedObject.Items[index];
             }
 
             return item;
@@ -412,7 +408,7 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
             // as contiguous.
             for (var i = 0; i <= orderedCollection.Count - 2; i++)
             {
-                if (!additionalFilter(i) || orderedCollection[i] + 1 != orderedCollection[i + 1])
+                if (!additionalFilter(orderedCollection[i]) || orderedCollection[i] + 1 != orderedCollection[i + 1])
                 {
                     completelyContiguous = false;
                     break;
@@ -427,7 +423,7 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
             // Changes made while no current column is set are ignored.
             if (this.AssociatedObject.CurrentColumn != null)
             {
-                int column = this.AssociatedObject.CurrentColumn.Index;
+                int column = this.AssociatedObject.CurrentColumn.VisiblePosition;
                 int item = this.AssociatedObject.CurrentContext.CurrentItemIndex;
 
                 // in case if the item blocks the current item, we do not have to apply the change
@@ -626,13 +622,13 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
         {
             var result = new List<int>();
 
-            // Collects indexes into Columns whose column is Visible. Columns 0..4 with column 2
-            // hidden give 0,1,3,4.
+            // Collects the visible positions of the columns that are Visible, the unit of every
+            // selected range. Positions 0..4 with position 2 hidden give 0,1,3,4.
             for (var i = 0; i < this.AssociatedObject.Columns.Count; i++)
             {
                 if (this.AssociatedObject.Columns[i].Visible)
                 {
-                    result.Add(i);
+                    result.Add(this.AssociatedObject.Columns[i].VisiblePosition);
                 }
             }
 

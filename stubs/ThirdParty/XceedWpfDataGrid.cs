@@ -29,16 +29,6 @@ namespace Xceed.Wpf.DataGrid
         public ColumnBase CurrentColumn { get; set; }
 
         public DataGridContext CurrentContext { get; private set; }
-
-        public DependencyObject GetContainerFromIndex(int index)
-        {
-            return ItemContainerGenerator.ContainerFromIndex(index);
-        }
-
-        public object GetItemFromContainer(DependencyObject container)
-        {
-            return ItemContainerGenerator.ItemFromContainer(container);
-        }
     }
 
     public class DataGridContext
@@ -49,8 +39,6 @@ namespace Xceed.Wpf.DataGrid
     public class ColumnBase
     {
         public string FieldName { get; set; }
-
-        public int Index { get; set; }
 
         public int VisiblePosition { get; set; }
 
