@@ -35,11 +35,13 @@ namespace Elvarel.Infrastructure.Utility.ReportViewer
                 // A bare file name makes the shell start the application associated with the file
                 // type. A Win32Exception is raised when the shell cannot open it, for example when
                 // no application is associated.
-                var proc = new Process();
-                proc.StartInfo.FileName = fileName;
-                proc.StartInfo.Verb = "Open";
-                proc.StartInfo.CreateNoWindow = true;
-                proc.Start();
+                using (var proc = new Process())
+                {
+                    proc.StartInfo.FileName = fileName;
+                    proc.StartInfo.Verb = "Open";
+                    proc.StartInfo.CreateNoWindow = true;
+                    proc.Start();
+                }
             }
             catch (System.ComponentModel.Win32Exception exception)
             {
