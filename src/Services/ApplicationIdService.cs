@@ -65,10 +65,12 @@ namespace Elvarel.Infrastructure.Services
                             MessageKeys.CannotFindApplicationId_exc));
                     }
 
-                    var local = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
-                    var resultString = local.OpenSubKey(TargetSubKeyPath).GetValue(ApplicationIdKeyPath).ToString();
-                    _applicationId = new Guid(resultString);
-                    local.Dispose();
+                    using (var local = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32))
+                    using (var subKey = local.OpenSubKey(TargetSubKeyPath))
+                    {
+                        var resultString = subKey.GetValue(ApplicationIdKeyPath).ToString();
+                        _applicationId = new Guid(resultString);
+                    }
                 }
                 catch (SecurityException e)
                 {
@@ -150,13 +152,11 @@ namespace Elvarel.Infrastructure.Services
         /// <returns><see langword="true"/> when an application id is set in the registry, else <see langword="false"/>.</returns>
         private static bool IsApplicationIdSetInRegistry()
         {
-            var local = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
-            bool result = local.OpenSubKey(TargetSubKeyPath) != null &&
-                   local.OpenSubKey(TargetSubKeyPath).GetValue(ApplicationIdKeyPath) != null;
-
-            local.Dispose();
-
-            return result;
+            using (var local = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32))
+            using (var subKey = local.OpenSubKey(TargetSubKeyPath))
+            {
+                return subKey != null && subKey.GetValue(ApplicationIdKeyPath) != null;
+            }
         }
     }
 }

@@ -115,7 +115,7 @@ namespace Elvarel.Infrastructure.Services
             throw new RalsatraException( new RalsatraMessage( ErrorMessages.MessageKeys.RunProfileCompatibilityCheck_NotCyclingCompatible ) );
 
          // Setups are merged by name, and the first profile's setup wins. Setups from other
-         // profiles are added only for names not yet present.
+         // profiles are added, as clones, only for names not yet present.
          MergeChannelSetup( merged, runProfiles );
 
          for ( int i = 0; i < merged.RunProfileEntries.Count; ++i )
@@ -161,7 +161,7 @@ namespace Elvarel.Infrastructure.Services
             {
                if ( !master.ChannelSetups.Any( setup => setup.Name == channelSetup.Name ) )
                {
-                  master.ChannelSetups.Add( channelSetup );
+                  master.ChannelSetups.Add( channelSetup.DeepCloneWithoutPersistenceInformation() );
                }
             }
          }
@@ -331,9 +331,12 @@ namespace Elvarel.Infrastructure.Services
 
       static MeltRunProfileEntry MergeMeltRunProfileEntrys( IEnumerable<MeltRunProfileEntry> runProfileEntries )
       {
-         // Only acquisition keys are combined; all other melt settings come from the first entry
-         // without comparison.
+         // Only acquisition keys are combined; all other melt settings must be equal and come
+         // from the first entry.
          MeltRunProfileEntry merged = runProfileEntries.First().DeepCloneWithoutPersistenceInformation();
+
+         if ( !runProfileEntries.All( x => MeltRunProfileEntryCompatible( x, merged ) ) )
+            throw new RalsatraException( new RalsatraMessage( ErrorMessages.MessageKeys.RunProfileCompatibilityCheck_NotCyclingCompatible ) );
 
          var allAcSetupKeys = new List<AcquisitionSetupKey>();
          allAcSetupKeys.Clear();
@@ -384,6 +387,18 @@ namespace Elvarel.Infrastructure.Services
 
          return entry.Duration == master.Duration &&
                 entry.Temperature == master.Temperature;
+      }
+
+      static bool MeltRunProfileEntryCompatible( MeltRunProfileEntry entry, MeltRunProfileEntry master )
+      {
+         return entry.StartTemperature == master.StartTemperature
+                && entry.EndTemperature == master.EndTemperature
+                && entry.TemperatureStep == master.TemperatureStep
+                && entry.HoldTime == master.HoldTime
+                && entry.RotorSpeed == master.RotorSpeed
+                && entry.KeepLEDOn == master.KeepLEDOn
+                && entry.IsGainOptimization == master.IsGainOptimization
+                && entry.AutoGainUpperLimit == master.AutoGainUpperLimit;
       }
 
       static HoldRunProfileEntry MergeHoldRunProfileEntries( IEnumerable<HoldRunProfileEntry> runProfileEntries )

@@ -81,11 +81,11 @@ namespace Elvarel.Infrastructure.Services
 
             if (unsignedObject is RexExperiment)
             {
-                serializer = new XmlSerializer(typeof(RexExperiment), RexUtilities.ExtraTypes.ToArray());
+                serializer = RexUtilities.RexExperimentSerializer.Value;
             }
             else if (unsignedObject is RetTemplate)
             {
-                serializer = new XmlSerializer(typeof(RetTemplate), RexUtilities.ExtraTypes.ToArray());
+                serializer = RexUtilities.RetTemplateSerializer.Value;
             }
             else
             {

@@ -17,7 +17,7 @@ namespace Elvarel.Infrastructure.Tests
     [Collection("RunFiles")]
     public class RetFileImportTests
     {
-        // Channel keys as rex files write them; the gain check looks for the channel name in them.
+        // Channel keys as rex files write them.
         private const string G = "Green,Source=1,1", Y = "Yellow,Source=2,4";
 
         private static NormalCyclePointNode Point(double temperature, double remainFor, params string[] acquireTo)
@@ -110,6 +110,11 @@ namespace Elvarel.Infrastructure.Tests
 
             profile = service.MapRunProfile(Template(0));
             Assert.False(profile.AutoGainBefore || profile.SetAutoGainTemperature);
+            var withoutAutoGain = Template(1);
+            withoutAutoGain.AutoGain = null;
+            profile = service.MapRunProfile(withoutAutoGain);
+            Assert.False(profile.AutoGainBefore || profile.SetAutoGainTemperature);
+            Assert.Equal("Green", profile.ChannelSetups.Single().Name);
             Assert.True(service.MapRunProfile(Template(1)).AutoGainBefore);
             Assert.Throws<KeyNotFoundException>(() => service.MapRunProfile(Template(0, Cycle(1, Point(60, 30, "Red,Source=3,3")))));
         }
@@ -126,6 +131,11 @@ namespace Elvarel.Infrastructure.Tests
             ret.AutoGain.Mode = 0;
             Assert.Equal(2, service.MapRunProfile(ret).ChannelSetups.Count);
             Assert.Equal("Inconsistent_RunProfile_msg", TestSupport.KeyOf(Assert.Throws<RalsatraException>(() => service.MapRunProfile(Template(1, Cycle(1, Point(60, 30, "Red,Source=3,3")))))));
+
+            // The reference is the channel's key, which need not hold its name.
+            ret = Template(1, Cycle(1, Point(60, 30, "K2")));
+            ret.ChannelTypes.ChannelType[1].Key = "K2";
+            Assert.Equal(2, service.MapRunProfile(ret).ChannelSetups.Count);
         }
     }
 }

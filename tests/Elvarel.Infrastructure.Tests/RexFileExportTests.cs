@@ -127,6 +127,7 @@ namespace Elvarel.Infrastructure.Tests
             Assert.IsType<HoldCycleNode>(rex.Profile.RunProfileEntries[0]);
             Assert.Equal(channel.Key, ((CycleNode)rex.Profile.RunProfileEntries[1]).NormalCyclePoint[1].AcquireToChannel.ChannelTypeReferences.Single());
             Assert.Equal("95.12 60.00", rex.Traces.ChamberTemperature);
+            Assert.NotEmpty(rex.Record);
             Assert.Equal(1, rex.AutoGain.Mode);
         }
 
@@ -162,6 +163,15 @@ namespace Elvarel.Infrastructure.Tests
             done.Reset();
             var experiment = CreateExperiment();
             experiment.Tubes.RemoveAt(0);
+            end = Export(new ServiceHandle(), new RexFileExportArgs(experiment, path));
+            Assert.Equal("RexFileExportService_InvalidExperiment", TestSupport.KeyOf(end.Error));
+            Assert.False(File.Exists(path));
+
+            // An assay whose profile is no longer in the repository cannot be exported.
+            completed.Clear();
+            done.Reset();
+            experiment = CreateExperiment();
+            caller.Profiles.All.Clear();
             end = Export(new ServiceHandle(), new RexFileExportArgs(experiment, path));
             Assert.Equal("RexFileExportService_InvalidExperiment", TestSupport.KeyOf(end.Error));
             Assert.False(File.Exists(path));

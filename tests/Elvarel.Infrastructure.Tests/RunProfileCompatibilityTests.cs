@@ -33,6 +33,13 @@ namespace Elvarel.Infrastructure.Tests
             return profile;
         }
 
+        private static RunProfile Melting(double startTemperature)
+        {
+            var profile = Profile();
+            profile.RunProfileEntries.Add(new MeltRunProfileEntry { StartTemperature = startTemperature, EndTemperature = 95, TemperatureStep = 1 });
+            return profile;
+        }
+
         private static AcquisitionSetupKey Key(string channel)
         {
             return new AcquisitionSetupKey { ChannelSetupName = channel, RunProfileEntryIndex = 1, RunProfileEntryType = RunProfileEntryType.Cycling, CyclingStepNumber = 2 };
@@ -53,6 +60,8 @@ namespace Elvarel.Infrastructure.Tests
             Assert.False(service.CanMergeRunProfiles(new[] { Profile() }, warmer));
             Assert.False(service.CanMergeRunProfiles(new[] { Profile() }, otherDetector));
             Assert.True(service.CanMergeRunProfiles(new RunProfile[0], Profile(cycles: 45)));
+            Assert.True(service.CanMergeRunProfiles(new[] { Melting(60) }, Melting(60)));
+            Assert.False(service.CanMergeRunProfiles(new[] { Melting(60) }, Melting(65)));
         }
 
         [Fact]
@@ -69,6 +78,7 @@ namespace Elvarel.Infrastructure.Tests
             var merged = service.MergeRunProfiles(keys.Take(2));
 
             Assert.Equal(new[] { "Green", "Yellow" }, merged.ChannelSetups.Select(setup => setup.Name));
+            Assert.NotSame(caller.Profiles.All[1].RunProfile.ChannelSetups[0], merged.ChannelSetups[1]);
             var steps = ((CyclingRunProfileEntry)merged.RunProfileEntries[1]).CyclingSteps;
             Assert.Empty(steps[0].AcquisitionSetupKeys);
             Assert.Equal(new[] { Key("Green"), Key("Yellow") }, steps[1].AcquisitionSetupKeys);

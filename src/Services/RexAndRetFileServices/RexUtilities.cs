@@ -13,6 +13,9 @@ using Elvarel.ObjectModel.Profiles.Assay.Run;
 using AssayRun = Elvarel.ObjectModel.Profiles.Assay.Run;
 using ThermalCycler = Elvarel.ObjectModel.Profiles.Assay.Run.ThermalCycler;
 using System;
+using System.Linq;
+using System.Xml.Serialization;
+using Elvarel.Infrastructure.RexFile;
 
 namespace Elvarel.Infrastructure.Services.RexAndRetFileServices
 {
@@ -272,6 +275,13 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices
             }
             return string.Empty;
         }
+
+        /// <summary>
+        /// Serializers with the extra types, built once: every new one loads another generated
+        /// assembly that is never unloaded.
+        /// </summary>
+        public static readonly Lazy<XmlSerializer> RexExperimentSerializer = new Lazy<XmlSerializer>(() => new XmlSerializer(typeof(RexExperiment), ExtraTypes.ToArray()));
+        public static readonly Lazy<XmlSerializer> RetTemplateSerializer = new Lazy<XmlSerializer>(() => new XmlSerializer(typeof(RetTemplate), ExtraTypes.ToArray()));
 
         public static IList<Type> ExtraTypes
         {

@@ -22,5 +22,10 @@ namespace Elvarel.ObjectModel.Profiles.Assay.Run
         public double Gain { get; set; }
 
         public AutoGain AutoGain { get; set; }
+
+        public ChannelSetup DeepCloneWithoutPersistenceInformation()
+        {
+            return (ChannelSetup)CloneWithoutPersistenceInformation();
+        }
     }
 }

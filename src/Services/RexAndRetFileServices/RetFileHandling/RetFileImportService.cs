@@ -349,14 +349,15 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RetFileHandling
         }
 
         /// <summary>
-        /// Applies only when the configuration flag is set and auto-gain mode is not 0. Every
-        /// channel acquired in a cycling or melt step must either be listed for auto-gain or have a
-        /// manual gain within -10 to 10 inclusive. For example, a channel acquired in a cycle, not
-        /// auto-gained, with gain 12, throws; the same channel with gain 10 passes.
+        /// Applies only when the configuration flag is set and the template has auto-gain with a
+        /// mode other than 0. Every channel acquired in a cycling or melt step must either be listed
+        /// for auto-gain or have a manual gain within -10 to 10 inclusive. For example, a channel
+        /// acquired in a cycle, not auto-gained, with gain 12, throws; the same channel with gain 10
+        /// passes.
         /// </summary>
         private void CheckInconsistentGainSetting(RetTemplate retTemplate)
         {
-            if (ControlSoftwareConfiguration.LocalConfiguration.CheckInconsistentGainSetting && retTemplate.AutoGain.Mode != 0)
+            if (ControlSoftwareConfiguration.LocalConfiguration.CheckInconsistentGainSetting && retTemplate.AutoGain != null && retTemplate.AutoGain.Mode != 0)
             {
                 IEnumerable<string> autoGainChannelTypeRef = retTemplate.AutoGain.AutoGainChannel.Select(channel => channel.ChannelTypeReference);
                 List<string> acquireChannelTypeRef = new List<string>();
@@ -396,7 +397,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RetFileHandling
                     // A channel listed for auto-gain passes whatever its manual gain is.
                     if (!autoGainChannelTypeRef.Contains(item))
                     {
-                        var channel = retTemplate.ChannelTypes.ChannelType.FirstOrDefault(c => item.Contains(c.Name));
+                        var channel = retTemplate.ChannelTypes.ChannelType.FirstOrDefault(c => c.Key == item);
                         if (channel != null)
                         {
                             double gain = channel.Gain;
@@ -420,8 +421,9 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RetFileHandling
                 ChannelSetup runProfileChannel = MapRunProfileChannel(retTemplateChannel);
 
                 // Only the first auto-gain entry whose reference equals the channel key is used. A
-                // channel without one keeps whatever AutoGain a new ChannelSetup starts with.
-                var autoGainChannels = retTemplate.AutoGain.AutoGainChannel.Where(autoGainChannel => autoGainChannel.ChannelTypeReference == retTemplateChannel.Key);
+                // channel without one, or a template without auto-gain, keeps whatever AutoGain a
+                // new ChannelSetup starts with.
+                var autoGainChannels = (retTemplate.AutoGain?.AutoGainChannel ?? new List<AutoGainChannelNode>()).Where(autoGainChannel => autoGainChannel.ChannelTypeReference == retTemplateChannel.Key);
                 if (autoGainChannels.Count() > 0)
                 {
                     runProfileChannel.AutoGain = MapAutoGain(autoGainChannels.First());

@@ -143,12 +143,14 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                 var assayProfileRepository = this.container.Resolve<IAssayProfileRepository>();
                 foreach (var profilekey in profilekeys)
                 {
-                    // Read without vaildate
+                    // Read without vaildate; the samples cannot be exported without their profile.
                     var ap = assayProfileRepository.GetByNameVersionAndMode(profilekey);
-                    if (ap != null)
+                    if (ap == null)
                     {
-                        this.mAssayProfiles.Add(ap);
+                        return false;
                     }
+
+                    this.mAssayProfiles.Add(ap);
                 }
             }
 
@@ -161,7 +163,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
         public void SerializeToFile()
         {
             // Prepare Serializer
-            var xmlSerializer = new XmlSerializer(typeof(RexExperiment), RexUtilities.ExtraTypes.ToArray());
+            var xmlSerializer = RexUtilities.RexExperimentSerializer.Value;
 
             XmlWriterSettings settings = new XmlWriterSettings
             {

@@ -40,16 +40,16 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexImport
         {
             // The extra types let the serializer build the derived classes listed there, not just
             // the declared member types.
-            XmlSerializer rexFileSerializer = new XmlSerializer(typeof(RexExperiment), RexUtilities.ExtraTypes.ToArray());
+            XmlSerializer rexFileSerializer = RexUtilities.RexExperimentSerializer.Value;
 
             // The serializer skips unknown nodes, and this handler only logs each skipped one as a
             // warning.
-            rexFileSerializer.UnknownNode += SerializerUnknownNode;
+            var events = new XmlDeserializationEvents { OnUnknownNode = SerializerUnknownNode };
             RexExperiment rexFile = null;
 
             using (XmlReader reader = XmlReader.Create(fileName))
             {
-                rexFile = ((RexExperiment)rexFileSerializer.Deserialize(reader));
+                rexFile = ((RexExperiment)rexFileSerializer.Deserialize(reader, events));
             }
 
             return rexFile;
