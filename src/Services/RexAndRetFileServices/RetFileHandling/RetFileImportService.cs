@@ -423,7 +423,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RetFileHandling
                 // Only the first auto-gain entry whose reference equals the channel key is used. A
                 // channel without one, or a template without auto-gain, keeps whatever AutoGain a
                 // new ChannelSetup starts with.
-                var autoGainChannels = (retTemplate.AutoGain?.AutoGainChannel ?? new List<AutoGainChannelNode>()).Where(autoGainChannel => autoGainChannel.ChannelTypeReference == retTemplateChannel.Key);
+                var autoGainChannels = (retTemplate.AutoGain?.AutoGainChannel ?? Enumerable.Empty<AutoGainChannelNode>()).Where(autoGainChannel => autoGainChannel.ChannelTypeReference == retTemplateChannel.Key);
                 if (autoGainChannels.Count() > 0)
                 {
                     runProfileChannel.AutoGain = MapAutoGain(autoGainChannels.First());
