@@ -22,7 +22,6 @@ using Ralsatra.ApplicationFramework.Internationalization;
 using Ralsatra.ApplicationFramework.Presentation.Converters;
 using AssayProfile = Elvarel.ObjectModel.Profiles.Assay.AssayProfile;
 using AcquisitionSetupKey = Elvarel.ObjectModel.Profiles.Assay.Run.AcquisitionSetupKey;
-using ChannelType = Elvarel.ObjectModel.Profiles.Assay.Run.ChannelSetup;
 using MeltRunProfileEntry = Elvarel.ObjectModel.Profiles.Assay.Run.MeltRunProfileEntry;
 using HoldRunProfileEntry = Elvarel.ObjectModel.Profiles.Assay.Run.HoldRunProfileEntry;
 using CyclingRunProfileEntry = Elvarel.ObjectModel.Profiles.Assay.Run.CyclingRunProfileEntry;
@@ -52,7 +51,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
         private readonly IUnityContainer container;
         private string mFilePath;
         private Experiment mExperiment;
-        private RexExperiment mThis;
+        private RexExperiment mRexExperiment;
         private List<AssayProfile> mAssayProfiles;
 
         /// <summary>
@@ -79,7 +78,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
         /// </summary>
         public RexExperiment RexExperiment
         {
-            get { return this.mThis; }
+            get { return this.mRexExperiment; }
         }
         
         /// <summary>
@@ -119,7 +118,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                     }
                 }
 
-                // On failed validation the experiment is cleared and mThis is not rebuilt, so no
+                // On failed validation the experiment is cleared and mRexExperiment is not rebuilt, so no
                 // Fill method may run after a false result.
                 this.mExperiment = null;
                 return false;
@@ -133,7 +132,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
 
             // A new RexExperiment is created only after validation passes, so each successful
             // Initialize starts from an empty export.
-            this.mThis = new RexExperiment();
+            this.mRexExperiment = new RexExperiment();
 
             // Read needed AssayProfiles
             var profilekeys = experiment.Assays.Select(a => a.AssayProfileKey).ToList();
@@ -177,12 +176,12 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
             // The signature is created on the finished object before it is serialized, so it has
             // to come after all Fill methods and before the write. Anything changed afterwards is
             // not covered by it.
-            this.container.Resolve<ISignerService>().CreateSignature(this.mThis);
+            this.container.Resolve<ISignerService>().CreateSignature(this.mRexExperiment);
             using (XmlWriter xmlWriter = XmlWriter.Create(this.mFilePath, settings))
             {
                 // OmitXmlDeclaration is false, so the written file starts with an XML declaration.
                 xmlWriter.WriteStartDocument();
-                xmlSerializer.Serialize(xmlWriter, this.mThis);
+                xmlSerializer.Serialize(xmlWriter, this.mRexExperiment);
                 xmlWriter.WriteEndDocument();
                 xmlWriter.Flush();
             }
@@ -205,9 +204,9 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
         public void FillRexExperimentInfo()
         {
             // Others          
-            this.mThis.OperatorName = this.mExperiment.OperatorName;
-            this.mThis.RunId = this.mExperiment.Name;
-            this.mThis.Notes = this.mExperiment.Comment;
+            this.mRexExperiment.OperatorName = this.mExperiment.OperatorName;
+            this.mRexExperiment.RunId = this.mExperiment.Name;
+            this.mRexExperiment.Notes = this.mExperiment.Comment;
             if (this.mExperiment.RunResult != null)
             {
                 DateTime tStart, tEnd;
@@ -217,8 +216,8 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                     tEnd = this.mExperiment.RunResult.EndTime.ToLocalTime();
                 }
 
-                this.mThis.StartTime = RexUtilities.DateTimeToRexTimestamp(tStart);
-                this.mThis.FinishTime = RexUtilities.DateTimeToRexTimestamp(tEnd);
+                this.mRexExperiment.StartTime = RexUtilities.DateTimeToRexTimestamp(tStart);
+                this.mRexExperiment.FinishTime = RexUtilities.DateTimeToRexTimestamp(tEnd);
             }
 
             if (this.mExperiment.RotorTypeName != null)
@@ -226,18 +225,18 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                 var rotorType = this.container.Resolve<IMasterDataService>().GetRotorTypeByName(this.mExperiment.RotorTypeName);
                 // The rotor type is resolved by name. The method documentation states that an
                 // unresolvable name ends in an RalsatraException.
-                this.mThis.Rotor = rotorType.RotorTypeId;
+                this.mRexExperiment.Rotor = rotorType.RotorTypeId;
             }
             else
             {
                 // 0 is written when no rotor type name is set.
-                this.mThis.Rotor = 0; // Unknown rotor
+                this.mRexExperiment.Rotor = 0; // Unknown rotor
             }
 
-            this.mThis.HighSpeedRotor = "1"; // Deprecated
-            this.mThis.ReactionVolume = this.mExperiment.ReactionVolume;
-            this.mThis.Samples.TranslatedRows = "0";  // Deprecated?
-            this.mThis.Samples.Format = "1x1";  // Deprecated?
+            this.mRexExperiment.HighSpeedRotor = "1"; // Deprecated
+            this.mRexExperiment.ReactionVolume = this.mExperiment.ReactionVolume;
+            this.mRexExperiment.Samples.TranslatedRows = "0";  // Deprecated?
+            this.mRexExperiment.Samples.Format = "1x1";  // Deprecated?
         }
 
         /// <summary>
@@ -317,7 +316,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
 
             foreach (var val in dictionaryTargetPage.Values)
             {
-                this.mThis.Samples.Page.Add(val);
+                this.mRexExperiment.Samples.Page.Add(val);
             }
         }
 
@@ -459,8 +458,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
         {
             var tempAssayProfile = this.mAssayProfiles.Where(profile => profile.AssayProfileKey == assay.AssayProfileKey).FirstOrDefault();
 
-            var acquisationSetUpKey = tempAssayProfile.TargetProfiles.Where(key => key.Name == target.TargetProfileName).Select(key => key.AcquisitionSetupKey).FirstOrDefault();
-            return acquisationSetUpKey;
+            return tempAssayProfile.TargetProfiles.Where(key => key.Name == target.TargetProfileName).Select(key => key.AcquisitionSetupKey).FirstOrDefault();
         }
 
         private string GetConcentrationUnitForTarget()
@@ -503,7 +501,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                 ChannelTypeNode channelTypeNode = new ChannelTypeNode
                 {
                     Name = setup.Name,
-                    Detector = RexUtilities.DetectorWavelengthToIndex(setup.Detector, setup.DetectorUnit == "hp"),
+                    Detector = RexUtilities.DetectorWavelengthToIndex(setup.Detector, setup.DetectorUnit == RexUtilities.WavelengthUnitHp),
                     Source = RexUtilities.SourceWavelengthToIndex(setup.Source),
                     Key = RexUtilities.CreateRexChannelReferenceKey(setup)
                 };                
@@ -531,7 +529,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                     channelTypeNode.Gain = channelGain.CalculatedGain;
                 }
 
-                this.mThis.ChannelTypes.ChannelType.Add(channelTypeNode);
+                this.mRexExperiment.ChannelTypes.ChannelType.Add(channelTypeNode);
             }
         }       
 
@@ -600,7 +598,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
 
             foreach (var item in rawChannelNodes)
             {
-                this.mThis.RawChannels.RawChannel.Add(item);
+                this.mRexExperiment.RawChannels.RawChannel.Add(item);
             }
 
             // FillRecord dereferences RunResult without a check, so this method needs a run
@@ -638,7 +636,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                         Denature = holdRunProfEntry.IsDenature ? "1" : "0",
                     };
 
-                    this.mThis.Profile.RunProfileEntries.Add(holdCycleNode);
+                    this.mRexExperiment.Profile.RunProfileEntries.Add(holdCycleNode);
                 }
                 else if (cyclingRunProfEntry != null)
                 {
@@ -672,7 +670,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                         cycleNode.NormalCyclePoint.Add(normalCyclePointNode);
                     }
 
-                    this.mThis.Profile.RunProfileEntries.Add(cycleNode);
+                    this.mRexExperiment.Profile.RunProfileEntries.Add(cycleNode);
                 }
                 else if (meltRunProfEntry != null)
                 {
@@ -694,7 +692,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                         meltCycleNode.AcquireToChannel.ChannelTypeReferences.Add(channel);
                     }
 
-                    this.mThis.Profile.RunProfileEntries.Add(meltCycleNode);
+                    this.mRexExperiment.Profile.RunProfileEntries.Add(meltCycleNode);
                 }
                 else
                 {
@@ -718,19 +716,19 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
             // is optional.
             if (this.mExperiment.RunResult.TemperatureInside != null)
             {
-                this.mThis.Traces.ChamberTemperature = RexUtilities.CurveToRexDoubleString(
+                this.mRexExperiment.Traces.ChamberTemperature = RexUtilities.CurveToRexDoubleString(
                     this.mExperiment.RunResult.TemperatureInside, 2);
             }
 
             if (this.mExperiment.RunResult.TemperatureOutside != null)
             {
-                this.mThis.Traces.AmbientTemperature = RexUtilities.CurveToRexDoubleString(
+                this.mRexExperiment.Traces.AmbientTemperature = RexUtilities.CurveToRexDoubleString(
                     this.mExperiment.RunResult.TemperatureOutside, 2);
             }
 
             if (this.mExperiment.RunResult.ReferenceTemperature != null)
             {
-                this.mThis.Traces.CalculatedSampleTemperature = RexUtilities.CurveToRexDoubleString(
+                this.mRexExperiment.Traces.CalculatedSampleTemperature = RexUtilities.CurveToRexDoubleString(
                     this.mExperiment.RunResult.ReferenceTemperature, -1);
             }
         }
@@ -755,27 +753,27 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
                         MaximumGain = channel.AutoGain.MaximumGain
                     };
 
-                    this.mThis.AutoGain.AutoGainChannel.Add(autoGainChannelNode);
+                    this.mRexExperiment.AutoGain.AutoGainChannel.Add(autoGainChannelNode);
                 }
             }
 
             // MODE
-            this.mThis.AutoGain.Temperature = this.mExperiment.MergedRunProfile.AutoGainTemperature;
+            this.mRexExperiment.AutoGain.Temperature = this.mExperiment.MergedRunProfile.AutoGainTemperature;
             // AutoGainBefore takes precedence over SetAutoGainTemperature. Neither set gives 0,
             // AutoGainBefore set gives 1 whatever the other flag is, and only
             // SetAutoGainTemperature set gives 2. The temperature above is written in every mode,
             // 0 included.
             if (!this.mExperiment.MergedRunProfile.AutoGainBefore && !this.mExperiment.MergedRunProfile.SetAutoGainTemperature)
             {
-                this.mThis.AutoGain.Mode = 0; // AgNone
+                this.mRexExperiment.AutoGain.Mode = 0; // AgNone
             }
             else if (this.mExperiment.MergedRunProfile.AutoGainBefore)
             {
-                this.mThis.AutoGain.Mode = 1; // AgAfter
+                this.mRexExperiment.AutoGain.Mode = 1; // AgAfter
             }
             else
             {
-                this.mThis.AutoGain.Mode = 2; // AgTemp
+                this.mRexExperiment.AutoGain.Mode = 2; // AgTemp
             }
         }
 
@@ -822,7 +820,7 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexExport
             // name carry only a value.
             field.Group = string.Empty;
             field.ExpandParent = "1";
-            this.mThis.Record.Add(field);
+            this.mRexExperiment.Record.Add(field);
         }
 
         private string GetChannelKeyFromChannelSetupKey(string channelSetupKey)
