@@ -45,14 +45,11 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexImport
             // The serializer skips unknown nodes, and this handler only logs each skipped one as a
             // warning.
             var events = new XmlDeserializationEvents { OnUnknownNode = SerializerUnknownNode };
-            RexExperiment rexFile = null;
 
             using (XmlReader reader = XmlReader.Create(fileName))
             {
-                rexFile = ((RexExperiment)rexFileSerializer.Deserialize(reader, events));
+                return (RexExperiment)rexFileSerializer.Deserialize(reader, events);
             }
-
-            return rexFile;
         }
 
         #endregion
