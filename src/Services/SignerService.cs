@@ -213,8 +213,7 @@ namespace Elvarel.Infrastructure.Services
                                     new RalsatraMessage(ErrorMessageKeys.SignerService_FailedSignatureValidation));
                             }
 
-                            string tempSignature = initialSignature;
-                            line = match.Value.Replace(signature, tempSignature);
+                            line = match.Value.Replace(signature, initialSignature);
                             sBuilder.AppendLine(line);
                             sBuilder.Append(reader.ReadToEnd());
                         }
@@ -329,7 +328,7 @@ namespace Elvarel.Infrastructure.Services
                 var bArray = new byte[lLength + 255];
                 for (long i = 0; i < lLength; i++)
                 {
-                    bArray[i] = (byte)br.ReadByte();
+                    bArray[i] = br.ReadByte();
                 }
 
                 VBMath.Rnd(-1);
