@@ -361,9 +361,9 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RetFileHandling
             {
                 IEnumerable<string> autoGainChannelTypeRef = retTemplate.AutoGain.AutoGainChannel.Select(channel => channel.ChannelTypeReference);
                 List<string> acquireChannelTypeRef = new List<string>();
-                foreach (var cycleNode in retTemplate.Profile.RunProfileEntries)
+                foreach (var runProfileEntry in retTemplate.Profile.RunProfileEntries)
                 {
-                    MeltCycleNode meltCycleNode = cycleNode as MeltCycleNode;
+                    MeltCycleNode meltCycleNode = runProfileEntry as MeltCycleNode;
                     // A melt entry that has acquisitions moves straight to the next entry. Hold
                     // entries add nothing to the list.
                     if (meltCycleNode != null && meltCycleNode.AcquireToChannel.ChannelTypeReferences.Count > 0)
@@ -375,10 +375,10 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RetFileHandling
                         continue;
                     }
 
-                    CycleNode cycleNodeNode = cycleNode as CycleNode;
-                    if (cycleNodeNode != null && cycleNodeNode.NormalCyclePoint != null)
+                    CycleNode cycleNode = runProfileEntry as CycleNode;
+                    if (cycleNode != null && cycleNode.NormalCyclePoint != null)
                     {
-                        var acquireToNodeInCyclingStep = cycleNodeNode.NormalCyclePoint.Select(c => c.AcquireToChannel);
+                        var acquireToNodeInCyclingStep = cycleNode.NormalCyclePoint.Select(c => c.AcquireToChannel);
                         if (acquireToNodeInCyclingStep.Count() > 0)
                         {
                             foreach (var oneAcquire in acquireToNodeInCyclingStep)

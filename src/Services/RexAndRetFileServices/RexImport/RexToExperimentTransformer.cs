@@ -322,13 +322,13 @@ namespace Elvarel.Infrastructure.Services.RexAndRetFileServices.RexImport
                         };
 
                     int index = 0;
-                    foreach( var xml_readings in rawChannelNode.Reading )
+                    foreach( var reading in rawChannelNode.Reading )
                     {
                         var tube = experiment.Tubes[index];
 
                         // Every tube gets its own copy, so curve data is not shared between tubes.
                         var newAcquisition = acquisition.DeepClone();
-                        newAcquisition.RawData.Curve.Data.AddRange( ReadingsToList( xml_readings ) );
+                        newAcquisition.RawData.Curve.Data.AddRange( ReadingsToList( reading ) );
 
                         tube.Acquisitions.Add( newAcquisition );
                         index++;
