@@ -43,9 +43,7 @@ namespace Elvarel.Infrastructure.RexFile.FourthLevel
             this.touchdownDegrees = 0;
             this.touchdownCycles = 0;
             this.longRangeTime = 0;
-            // Goes through the property, which stores straight into the field, so the result
-            // matches the other assignments.
-            this.LongRangeCycles = 0;
+            this.longRangeCycles = 0;
             // Created so an AcquireTo element is always written, empty when no channel is listed.
             // Assigning null leaves the element out.
             this.acquireToChannel = new AcquireToNode();
