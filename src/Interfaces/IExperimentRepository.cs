@@ -33,8 +33,8 @@ namespace Elvarel.Infrastructure.Interfaces
     IList<AssayTO> GetUnreleasedAssaysByDateInterval(DateTime startDate, DateTime endDate, ApplicationMode applicationMode, out Boolean wasRestricted);
 
     /// <summary>
-    /// The C# out rules mean wasRestricted is assigned on every normal return, so callers can read
-    /// it even when the list comes back empty.
+    /// Gets the assays matching the advanced filter, limited by application mode. The wasRestricted
+    /// out value tells whether the returned list was restricted.
     /// </summary>
     [SuppressMessage("Microsoft.Design", "CA1021:AvoidOutParameters", Justification = "TB: The usage of out parameters is by design.")]
     IList<AssayTO> GetAssaysByAdvancedFilter(AssayAdvancedFilterTO advancedFilter, ApplicationMode applicationMode, out Boolean wasRestricted);
@@ -99,9 +99,8 @@ namespace Elvarel.Infrastructure.Interfaces
     Assay GetAssayWithSamplesPrefetchedByAssayId(String experimentName, Int32 assayId);
 
     /// <summary>
-    /// This stays a method because, as the suppression's justification states, the implementation
-    /// calls the database. Each call repeats the query, so callers that need the result more than
-    /// once should keep it.
+    /// Gets the experiments that are not archived. Each call queries the database, so callers that
+    /// need the result more than once should keep it.
     /// </summary>
     [SuppressMessage("Microsoft.Design", "CA1024:UsePropertiesWhereAppropriate", Justification = "EP: Method implementation calls the db")]
     IEnumerable<Experiment> GetNonArchivedExperiments();

@@ -47,8 +47,8 @@ namespace Elvarel.Infrastructure.Interfaces
     IQueryable<Experiment> GetAllAsLinq(Boolean queryArchives);
 
     /// <summary>
-    /// Pair this with the inherited CanBeArchived, which decides from the experiment release status
-    /// whether archiving is allowed.
+    /// Archives the experiment. Pair this with the inherited CanBeArchived, which decides from the
+    /// experiment release status whether archiving is allowed.
     /// </summary>
     void Archive(Experiment experiment);
   }
