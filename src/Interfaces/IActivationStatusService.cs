@@ -63,7 +63,7 @@ namespace Elvarel.Infrastructure.Interfaces
         IList<AssayProfile> GetAllActiveAssayProfiles(ApplicationMode applicationMode, IEnumerable<string> assayParameterSetNames);
 
         /// <summary>
-        /// Gets the <see cref="QiagenVersion" /> of the active <see cref="AssayProfile" /> by its name and ApplicationMode.
+        /// Gets the <see cref="RalsatraVersion" /> of the active <see cref="AssayProfile" /> by its name and ApplicationMode.
         /// </summary>
         /// <param name="assayProfileName">Name of the assay profile.</param>
         /// <param name="assayProfileMode">The assay profile mode.</param>
