@@ -18,12 +18,12 @@ namespace Elvarel.Infrastructure.Events
         /// <summary>
         /// Initializes a new instance of the <see cref="ApprovalAssayValidationChangedEventArguments"/> class.
         /// </summary>
-        /// <param name="verifyValid">Signals if view model is valid</param>
-        public ApprovalAssayValidationChangedEventArguments(bool verifyValid)
+        /// <param name="isValid">Signals if view model is valid</param>
+        public ApprovalAssayValidationChangedEventArguments(bool isValid)
         {
             // The flag is fixed here; with no setter, a subscriber cannot change the value that
             // later subscribers of the same publish see.
-            this.isValid = verifyValid;
+            this.isValid = isValid;
         }
         #endregion
 

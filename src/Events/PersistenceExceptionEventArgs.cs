@@ -10,7 +10,7 @@ namespace Elvarel.Infrastructure.Events
         /// <summary>
         /// Backing field for the Exception property
         /// </summary>
-        private Exception exceptn;
+        private Exception exception;
 
         /// <summary>
         /// Gets the data received from exception
@@ -21,12 +21,12 @@ namespace Elvarel.Infrastructure.Events
             {
                 // Returns the same exception object that was passed in, with its own stack trace
                 // and inner exceptions.
-                return this.exceptn;
+                return this.exception;
             }
 
             private set
             {
-                this.exceptn = value;
+                this.exception = value;
             }
         }
 
