@@ -15,7 +15,7 @@ namespace Elvarel.Infrastructure.TransferObjects
     {
         #region Fields
 
-        private int iD;
+        private int id;
         private string experimentName;
         private AssayStatus status;
         private string name;
@@ -36,42 +36,40 @@ namespace Elvarel.Infrastructure.TransferObjects
         private string nameAndVersion;
         private bool isPluginOutdated;
         private AssayFailedFlag failedFlag;
-        
-            private string pluginName;
-
+        private string pluginName;
         private bool? limitedExport;
-            #endregion
+        #endregion
 
-            #region Constructor
+        #region Constructor
 
-                /// <summary>
-                /// Initializes a new instance of the <see cref="TransferObjects.AssayTO"/> class.
-                /// </summary>
-                public AssayTO()
-                {
-                // A new instance counts as valid until IsStateValid is set to false.
-                isStateValid = true;
-        // These empty strings mark the cached display texts as not built yet. Their getters fill
-        // them on first read.
-        nameAndVersion = string.Empty;
-        lockOwnerUserName = string.Empty;
-        runDateString = string.Empty;
-                }
-                #endregion
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TransferObjects.AssayTO"/> class.
+        /// </summary>
+        public AssayTO()
+        {
+            // A new instance counts as valid until IsStateValid is set to false.
+            isStateValid = true;
+            // These empty strings mark the cached display texts as not built yet. Their getters fill
+            // them on first read.
+            nameAndVersion = string.Empty;
+            lockOwnerUserName = string.Empty;
+            runDateString = string.Empty;
+        }
+        #endregion
 
-            #region Properties
+        #region Properties
 
             public int Id 
             {
                 get 
                 { 
-                return this.iD; 
+                return this.id; 
                 }
                 set 
                 { 
-                if (this.iD != value)
+                if (this.id != value)
                 {
-                    this.iD = value;
+                    this.id = value;
                     OnPropertyChanged("Id");
                 }
                 }
