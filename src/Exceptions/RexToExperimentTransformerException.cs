@@ -11,14 +11,14 @@ namespace Elvarel.Infrastructure.Exceptions
     [Serializable]
     public class RexToExperimentTransformerException : RalsatraException
     {
-        #region FEED
+        #region FIELDS
 
         /// <summary>
         /// Nullable on purpose: null means the cause was not stated, which is distinct from false.
         /// </summary>
         private bool? fileLoadError;
 
-        #endregion FEED
+        #endregion FIELDS
 
         #region PROPERTIES
 
