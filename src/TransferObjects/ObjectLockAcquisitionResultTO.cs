@@ -20,7 +20,6 @@ namespace Elvarel.Infrastructure.TransferObjects
         /// </summary>
         public ObjectLockAcquisitionResultTO(bool successful, string userNameOfLockOwner)
         {
-            this.lockOwnerUserName = string.Empty;
             this.Successful = successful;
             this.lockOwnerUserName = userNameOfLockOwner;
         }
