@@ -9,4 +9,4 @@ namespace Elvarel.Infrastructure.Events
     public class RunCheckStartRunNotifyEvent : EventAggregatorEventBase<string>
     {
     }
-  }
+}

@@ -207,9 +207,9 @@ namespace Elvarel.Infrastructure.TransferObjects
                 if (this.verifyQuantitative != value)
                 {
                     this.verifyQuantitative = value;
-                base.OnPropertyChanged("IsQuantitative");
+                    base.OnPropertyChanged("IsQuantitative");
+                }
             }
-        }
         }
         public bool IsConcentrationFactorDefined
         {
@@ -223,10 +223,10 @@ namespace Elvarel.Infrastructure.TransferObjects
                 {
                     this.verifyConcentrationFactorDefined = value;
                     base.OnPropertyChanged("IsConcentrationFactorDefined");
-                // Turning the option off clears the three fields directly instead of through their
-                // setters, so no recalculation runs and no intermediate notifications fire while
-                // the values are being emptied.
-                if (!this.verifyConcentrationFactorDefined)
+                    // Turning the option off clears the three fields directly instead of through their
+                    // setters, so no recalculation runs and no intermediate notifications fire while
+                    // the values are being emptied.
+                    if (!this.verifyConcentrationFactorDefined)
                     {
                         this.sampleInputVolume = null;
                         this.eluateVolume = null;
@@ -235,7 +235,7 @@ namespace Elvarel.Infrastructure.TransferObjects
                     // These three notifications are raised on every toggle, on or off, so bound
                     // views reread the volumes and the factor even when nothing was cleared.
                     base.OnPropertyChanged("SampleInputVolume");
-                base.OnPropertyChanged("EluateVolume");
+                    base.OnPropertyChanged("EluateVolume");
                     base.OnPropertyChanged("ComputedConcFactor");
                 }
             }
@@ -367,7 +367,7 @@ namespace Elvarel.Infrastructure.TransferObjects
             {
                 if (this.verifyKitIdentificationEntered != value)
                 {
-                     this.verifyKitIdentificationEntered = value;
+                    this.verifyKitIdentificationEntered = value;
                     base.OnPropertyChanged("IsKitIdentificationEntered");
                 }
             }

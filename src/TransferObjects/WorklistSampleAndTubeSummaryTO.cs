@@ -47,10 +47,8 @@ namespace Elvarel.Infrastructure.TransferObjects
             get { return sampleCount; }
             set
             {
-              
-                    sampleCount = value;
-                    OnPropertyChanged("SampleCount");
-                
+                sampleCount = value;
+                OnPropertyChanged("SampleCount");
             }
         }
 
