@@ -116,9 +116,7 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 			this.Name = name;
 			// Every new item takes the next value of one counter shared by all item kinds, so
 			// later items get a higher ZIndex; nothing here resets it.
-			int currentZIndex = MitavikReportItem.nextZIndex;
-			MitavikReportItem.nextZIndex = currentZIndex + 1;
-			this.ZIndex = currentZIndex;
+			this.ZIndex = MitavikReportItem.nextZIndex++;
 		}
 	}
 }

@@ -148,16 +148,16 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 		/// </summary>
 		public MitavikTableColumn AddColumnFixedWidth(double absoluteWidth, string header, string value)
 		{
-			MitavikTableColumn mitavikTableColumn = new MitavikTableColumn(absoluteWidth, this.HeaderHeight, true, header, value);
-			this.Columns.Add(mitavikTableColumn);
-			return mitavikTableColumn;
+			MitavikTableColumn column = new MitavikTableColumn(absoluteWidth, this.HeaderHeight, true, header, value);
+			this.Columns.Add(column);
+			return column;
 		}
 
 		public MitavikTableColumn AddColumnRelativeWidth(double relativeWidth, string header, string value)
 		{
-			MitavikTableColumn mitavikTableColumn = new MitavikTableColumn(relativeWidth, this.HeaderHeight, false, header, value);
-			this.Columns.Add(mitavikTableColumn);
-			return mitavikTableColumn;
+			MitavikTableColumn column = new MitavikTableColumn(relativeWidth, this.HeaderHeight, false, header, value);
+			this.Columns.Add(column);
+			return column;
 		}
 
 		/// <summary>
@@ -166,32 +166,30 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 		/// </summary>
 		public MitavikGroupingColumn AddGroupingColumnFixedWidth(double width, string header, string groupExpression, string content)
 		{
-			MitavikGroupingColumn mitavikGroupingColumn = new MitavikGroupingColumn(width, header, groupExpression, content, null, true);
-			bool flag = this.GroupingColumn == null;
-			if (flag)
+			MitavikGroupingColumn groupingColumn = new MitavikGroupingColumn(width, header, groupExpression, content, null, true);
+			if (this.GroupingColumn == null)
 			{
-				this.GroupingColumn = mitavikGroupingColumn;
+				this.GroupingColumn = groupingColumn;
 			}
 			else
 			{
-				this.GetFinalGroupingColumn(this.GroupingColumn).ChildGrouping = mitavikGroupingColumn;
+				this.GetFinalGroupingColumn(this.GroupingColumn).ChildGrouping = groupingColumn;
 			}
-			return mitavikGroupingColumn;
+			return groupingColumn;
 		}
 
 		public MitavikGroupingColumn AddGroupingColumnRelativeWidth(double width, string header, string groupExpression, string content)
 		{
-			MitavikGroupingColumn mitavikGroupingColumn = new MitavikGroupingColumn(width, header, groupExpression, content, null, false);
-			bool flag = this.GroupingColumn == null;
-			if (flag)
+			MitavikGroupingColumn groupingColumn = new MitavikGroupingColumn(width, header, groupExpression, content, null, false);
+			if (this.GroupingColumn == null)
 			{
-				this.GroupingColumn = mitavikGroupingColumn;
+				this.GroupingColumn = groupingColumn;
 			}
 			else
 			{
-				this.GetFinalGroupingColumn(this.GroupingColumn).ChildGrouping = mitavikGroupingColumn;
+				this.GetFinalGroupingColumn(this.GroupingColumn).ChildGrouping = groupingColumn;
 			}
-			return mitavikGroupingColumn;
+			return groupingColumn;
 		}
 
 		/// <summary>
@@ -199,57 +197,46 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 		/// </summary>
 		private MitavikGroupingColumn GetFinalGroupingColumn(MitavikGroupingColumn topLevelColumn)
 		{
-			bool flag = topLevelColumn.ChildGrouping == null;
-			MitavikGroupingColumn result;
-			if (flag)
+			if (topLevelColumn.ChildGrouping == null)
 			{
-				result = topLevelColumn;
+				return topLevelColumn;
 			}
 			else
 			{
-				result = this.GetFinalGroupingColumn(topLevelColumn.ChildGrouping);
+				return this.GetFinalGroupingColumn(topLevelColumn.ChildGrouping);
 			}
-			return result;
 		}
 
 		private double GetGroupingColumnsFixedWidth(MitavikGroupingColumn column, double totalFixedWidth)
 		{
-			bool flag = column == null;
-			double result;
-			if (flag)
+			if (column == null)
 			{
-				result = totalFixedWidth;
+				return totalFixedWidth;
 			}
 			else
 			{
-				bool isFixedWidth = column.IsFixedWidth;
-				if (isFixedWidth)
+				if (column.IsFixedWidth)
 				{
 					totalFixedWidth += column.Width;
 				}
-				result = this.GetGroupingColumnsFixedWidth(column.ChildGrouping, totalFixedWidth);
+				return this.GetGroupingColumnsFixedWidth(column.ChildGrouping, totalFixedWidth);
 			}
-			return result;
 		}
 
 		private double GetGroupingColumnsVariableWidth(MitavikGroupingColumn column, double totalVariableWidth)
 		{
-			bool flag = column == null;
-			double result;
-			if (flag)
+			if (column == null)
 			{
-				result = totalVariableWidth;
+				return totalVariableWidth;
 			}
 			else
 			{
-				bool flag2 = !column.IsFixedWidth;
-				if (flag2)
+				if (!column.IsFixedWidth)
 				{
 					totalVariableWidth += column.Width;
 				}
-				result = this.GetGroupingColumnsVariableWidth(column.ChildGrouping, totalVariableWidth);
+				return this.GetGroupingColumnsVariableWidth(column.ChildGrouping, totalVariableWidth);
 			}
-			return result;
 		}
 
 		/// <summary>
@@ -258,11 +245,9 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 		/// </summary>
 		private void FreezeGroupingColumnsWidth(MitavikGroupingColumn column, double restWidth, double totalVariableWidth)
 		{
-			bool flag = column == null;
-			if (!flag)
+			if (column != null)
 			{
-				bool flag2 = !column.IsFixedWidth;
-				if (flag2)
+				if (!column.IsFixedWidth)
 				{
 					column.Width = column.Width / totalVariableWidth * restWidth;
 					column.IsFixedWidth = true;
@@ -273,11 +258,9 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 
 		private void FixGroupingColumnsWidth(MitavikGroupingColumn column, double width)
 		{
-			bool flag = column == null;
-			if (!flag)
+			if (column != null)
 			{
-				bool flag2 = !column.IsFixedWidth;
-				if (flag2)
+				if (!column.IsFixedWidth)
 				{
 					column.Width = width;
 					column.IsFixedWidth = true;
@@ -297,24 +280,21 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 			where col.IsFixedWidth
 			select col.Width).Sum();
 			double fixedGroupingWidth = 0.0;
-			bool flag = this.GroupingColumn != null;
-			if (flag)
+			if (this.GroupingColumn != null)
 			{
 				fixedGroupingWidth = this.GetGroupingColumnsFixedWidth(this.GroupingColumn, fixedGroupingWidth);
 			}
 			double totalFixedWidth = fixedColumnsWidth + fixedGroupingWidth;
 			// Strict comparison: when fixed widths exactly fill the table, no room remains and the
 			// else branch applies.
-			bool flag2 = totalFixedWidth < (double)this.Extent.Width;
-			if (flag2)
+			if (totalFixedWidth < this.Extent.Width)
 			{
-				double restWidth = (double)this.Extent.Width - totalFixedWidth;
+				double restWidth = this.Extent.Width - totalFixedWidth;
 				double variableColumnsWidth = (from col in this.Columns
 				where !col.IsFixedWidth
 				select col.Width).Sum();
 				double variableGroupingWidth = 0.0;
-				bool flag3 = this.GroupingColumn != null;
-				if (flag3)
+				if (this.GroupingColumn != null)
 				{
 					variableGroupingWidth = this.GetGroupingColumnsVariableWidth(this.GroupingColumn, variableGroupingWidth);
 				}
@@ -323,15 +303,13 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 				double totalVariableWidth = variableColumnsWidth + variableGroupingWidth;
 				foreach (MitavikTableColumn column in this.Columns)
 				{
-					bool flag4 = !column.IsFixedWidth;
-					if (flag4)
+					if (!column.IsFixedWidth)
 					{
 						column.Width = column.Width / totalVariableWidth * restWidth;
 						column.IsFixedWidth = true;
 					}
 				}
-				bool flag5 = this.GroupingColumn != null;
-				if (flag5)
+				if (this.GroupingColumn != null)
 				{
 					this.FreezeGroupingColumnsWidth(this.GroupingColumn, restWidth, totalVariableWidth);
 				}
@@ -342,8 +320,7 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 				// ones included, gets 0.5 whatever its weight.
 				foreach (MitavikTableColumn column in this.Columns)
 				{
-					bool flag6 = !column.IsFixedWidth;
-					if (flag6)
+					if (!column.IsFixedWidth)
 					{
 						column.Width = 0.5;
 						column.IsFixedWidth = true;
