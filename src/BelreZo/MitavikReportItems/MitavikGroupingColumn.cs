@@ -8,17 +8,17 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
     /// </summary>
     public class MitavikGroupingColumn
     {
-        private string backing_groupingExpression;
+        private string groupingExpression;
 
-        private MitavikGroupingColumn backing_childGrouping;
+        private MitavikGroupingColumn childGrouping;
 
-        private LabelStyles backing_columnHeaderStyle;
+        private LabelStyles columnHeaderStyle;
 
-        private DataFieldStyles backing_dataCellStyle;
+        private DataFieldStyles dataCellStyle;
 
-        private bool backing_isFixedWidth;
+        private bool isFixedWidth;
 
-        private double backing_width;
+        private double width;
 
         public MitavikGroupingColumn(double width, string header, string groupExpression, string content, MitavikGroupingColumn childGrouping, bool isFixedWidth)
         {
@@ -35,16 +35,16 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 
         public LabelStyles ColumnHeaderStyle
         {
-            get { return this.backing_columnHeaderStyle; }
+            get { return this.columnHeaderStyle; }
 
-            private set { this.backing_columnHeaderStyle = value; }
+            private set { this.columnHeaderStyle = value; }
         }
 
         public DataFieldStyles DataCellStyle
         {
-            get { return this.backing_dataCellStyle; }
+            get { return this.dataCellStyle; }
 
-            private set { this.backing_dataCellStyle = value; }
+            private set { this.dataCellStyle = value; }
         }
 
         public string Caption
@@ -66,32 +66,32 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 
         public bool IsFixedWidth
         {
-            get { return this.backing_isFixedWidth; }
+            get { return this.isFixedWidth; }
 
-            set { this.backing_isFixedWidth = value; }
+            set { this.isFixedWidth = value; }
         }
 
         public double Width
         {
-            get { return this.backing_width; }
+            get { return this.width; }
 
-            set { this.backing_width = value; }
+            set { this.width = value; }
         }
 
         public string GroupingExpression
         {
             get
             {
-                return this.backing_groupingExpression;
+                return this.groupingExpression;
             }
 
             set
             {
                 // String comparison here is by value, so assigning an equal string leaves the
                 // field untouched.
-                if (this.backing_groupingExpression != value)
+                if (this.groupingExpression != value)
                 {
-                    this.backing_groupingExpression = value;
+                    this.groupingExpression = value;
                 }
             }
         }
@@ -100,16 +100,16 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
         {
             get
             {
-                return this.backing_childGrouping;
+                return this.childGrouping;
             }
 
             set
             {
                 // This comparison is by reference. Two different columns with identical settings
                 // still count as different.
-                if (this.backing_childGrouping != value)
+                if (this.childGrouping != value)
                 {
-                    this.backing_childGrouping = value;
+                    this.childGrouping = value;
                 }
             }
         }

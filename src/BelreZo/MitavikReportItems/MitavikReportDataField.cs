@@ -4,7 +4,7 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
 
     public class MitavikReportDataField : MitavikReportItem
     {
-        private DataFieldStyles backing_style;
+        private DataFieldStyles style;
 
         public MitavikReportDataField(double left, double top, double width, double height, string value)
             : base(left, top, width, height, "DataField")
@@ -19,9 +19,9 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
         /// </summary>
         public DataFieldStyles Style
         {
-            get { return this.backing_style; }
+            get { return this.style; }
 
-            private set { this.backing_style = value; }
+            private set { this.style = value; }
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
     /// </summary>
     public class MitavikReportImage : MitavikReportItem
     {
-        private ImageStyles backing_style;
+        private ImageStyles style;
 
         public MitavikReportImage(double left, double top, double width, double height, MIMEType mimeType, string value)
             : base(left, top, width, height, "Image")
@@ -29,9 +29,9 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportItems
         /// </summary>
         public ImageStyles Style
         {
-            get { return this.backing_style; }
+            get { return this.style; }
 
-            private set { this.backing_style = value; }
+            private set { this.style = value; }
         }
     }
 }

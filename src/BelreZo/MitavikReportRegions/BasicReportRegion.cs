@@ -15,7 +15,7 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportRegions
         /// Backing store for Items. It is assigned only in the constructor, so every Add method in
         /// this class appends to the same list for the life of the region.
         /// </summary>
-        private List<MitavikReportItem> original_items;
+        private List<MitavikReportItem> items;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="BasicReportRegion"/> class.
@@ -35,11 +35,11 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportRegions
         {
             // Callers get the live list, not a copy. Items they add, remove or reorder through it
             // change what the region holds.
-            get { return this.original_items; }
+            get { return this.items; }
 
             // The setter is private, so the list instance cannot be swapped from outside; only its
             // contents can change.
-            private set { this.original_items = value; }
+            private set { this.items = value; }
         }
 
         #region AddImage

@@ -7,17 +7,17 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportRegions
     /// </summary>
     public class HeaderFooterRegion : BasicReportRegion
     {
-        private bool backing_printOnFirstPage;
+        private bool printOnFirstPage;
 
-        private bool backing_printOnLastPage;
+        private bool printOnLastPage;
 
         /// <summary>
         /// The height is zero until set. PageHeader and PageFooter assign their own defaults in
         /// their constructors.
         /// </summary>
-        private double backing_Height;
+        private double height;
 
-        private ReportRegionStyles backing_style;
+        private ReportRegionStyles style;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="HeaderFooterRegion"/> class.
@@ -38,9 +38,9 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportRegions
         /// <value><c>true</c> if [print on first page]; otherwise, <c>false</c>.</value>
         public bool PrintOnFirstPage
         {
-            get { return this.backing_printOnFirstPage; }
+            get { return this.printOnFirstPage; }
 
-            set { this.backing_printOnFirstPage = value; }
+            set { this.printOnFirstPage = value; }
         }
 
         /// <summary>
@@ -49,9 +49,9 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportRegions
         /// <value><c>true</c> if [print on last page]; otherwise, <c>false</c>.</value>
         public bool PrintOnLastPage
         {
-            get { return this.backing_printOnLastPage; }
+            get { return this.printOnLastPage; }
 
-            set { this.backing_printOnLastPage = value; }
+            set { this.printOnLastPage = value; }
         }
 
         /// <summary>
@@ -59,9 +59,9 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportRegions
         /// </summary>
         public double Height
         {
-            get { return this.backing_Height; }
+            get { return this.height; }
 
-            set { this.backing_Height = value; }
+            set { this.height = value; }
         }
 
         /// <summary>
@@ -69,9 +69,9 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportRegions
         /// </summary>
         public ReportRegionStyles Style
         {
-            get { return this.backing_style; }
+            get { return this.style; }
 
-            private set { this.backing_style = value; }
+            private set { this.style = value; }
         }
     }
 }
