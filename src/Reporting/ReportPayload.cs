@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Elvarel.Infrastructure.Reporting;
 using Elvarel.Infrastructure.TransferObjects;
 using Elvarel.ObjectModel.DataTypes;
 using Elvarel.ObjectModel.Profiles.Report;
