@@ -194,16 +194,14 @@ namespace Elvarel.Infrastructure.BelreZo.MitavikReportRegions
         /// Creates a new <see cref="MitavikReportDataField"/> within the container.
         /// </summary>
         /// <param name="left">The left measurement of the data field in centimeters.</param>
-        /// <param name="right">The top measurement of the data field in centimeters.</param>
+        /// <param name="top">The top measurement of the data field in centimeters.</param>
         /// <param name="width">The width of the data field in centimeters.</param>
         /// <param name="height">The height of the data field in centimeters.</param>
         /// <param name="value">An expression that specifies the content of the data field.</param>
         /// <returns>A reference to the new data field.</returns>
-        public MitavikReportDataField AddDataField(double left, double right, double width, double height, string value)
+        public MitavikReportDataField AddDataField(double left, double top, double width, double height, string value)
         {
-            // The second argument, named right, is forwarded in the position that the other
-            // overloads fill with the top coordinate, so it sets the field's vertical position.
-            var data = new MitavikReportDataField(left, right, width, height, value);
+            var data = new MitavikReportDataField(left, top, width, height, value);
             this.Items.Add(data);
             return data;
         }
