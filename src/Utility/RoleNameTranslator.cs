@@ -18,17 +18,17 @@ namespace Elvarel.Infrastructure.Utility
         {
             var translator = new EnumTranslator<RoleName>();
 
-            var str1 = string.Empty;
+            var translatedRoleName = string.Empty;
 
             // Input that does not parse as a RoleName, including null, gives an empty string.
             // Parsing is case-sensitive and also accepts numeric strings.
-            if (Enum.TryParse<RoleName>(roleName, out var result))
+            if (Enum.TryParse<RoleName>(roleName, out var role))
             {
                 //// Identify the role name and translate it
-                str1 = translator.Translate(result).Translation.ToStringUI();
+                translatedRoleName = translator.Translate(role).Translation.ToStringUI();
             }
 
-            return str1;
+            return translatedRoleName;
         }
     }
 }
