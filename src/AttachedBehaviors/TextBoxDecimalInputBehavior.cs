@@ -48,7 +48,7 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
 
         static TextBoxDecimalInputBehavior()
         {
-            // Also sets the custom format in PluginConstants, so changing it changes both the
+            // Also sets the custom format in DecimalFormatString, so changing it changes both the
             // digit limit and how values are shown.
             DecimalInputMaxLength = 15;
         }
@@ -96,17 +96,17 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
                 if (args.Value is double)
                 {
                     var value = (double)args.Value;
-                    args.Text = value.ToString(PluginConstants(), GetActiveFormatProvider());
+                    args.Text = value.ToString(DecimalFormatString(), GetActiveFormatProvider());
                 }
                 else if (args.Value is int)
                 {
                     var value = (int)args.Value;
-                    args.Text = value.ToString(PluginConstants(), GetActiveFormatProvider());
+                    args.Text = value.ToString(DecimalFormatString(), GetActiveFormatProvider());
                 }
             }
         }
 
-        private static string PluginConstants()
+        private static string DecimalFormatString()
         {
             var stringBuilder = new StringBuilder();
             stringBuilder.Append("0.");
@@ -203,7 +203,7 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
             // and no space.
             return TextHasValidNumberOfDigits(preEditText)
                    && TextHasValidFormatPattern(preEditText)
-                   && TextContainsSpaces(preEditText);
+                   && TextHasNoSpaces(preEditText);
         }
 
         private bool TextHasValidFormatPattern(string text)
@@ -239,7 +239,7 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
 
         private static bool TextHasValidNumberOfDigits(string text)
         {
-            var negativeResult = true;
+            var hasValidNumberOfDigits = true;
 
             // Text shorter than the limit cannot hold more digits than the limit, so counting is
             // skipped.
@@ -259,14 +259,14 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
                                  return false;
                              }))
                 {
-                    negativeResult = false;
+                    hasValidNumberOfDigits = false;
                 }
             }
 
-            return negativeResult;
+            return hasValidNumberOfDigits;
         }
 
-        private static bool TextContainsSpaces(string text)
+        private static bool TextHasNoSpaces(string text)
         {
             var textHasNoSpaces = true;
 
