@@ -9,7 +9,6 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
     using System.Windows.Media;
     using Elvarel.Infrastructure.TransferObjects;
     using Xceed.Wpf.DataGrid;
-    using DataGridT = Xceed.Wpf.DataGrid.DataGridControl;
 
     /// <summary>
     /// Behavior for the Xceed DataGrid which can handle selection of multiple rows and cells.
@@ -21,7 +20,7 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
     /// To use this behavior open the SearchBatchResultDataView for an example.
     /// </remarks>
     [ExcludeFromCodeCoverage]
-    public class DataGridSelectionBehavior : System.Windows.Interactivity.Behavior<DataGridT>
+    public class DataGridSelectionBehavior : System.Windows.Interactivity.Behavior<DataGridControl>
     {
         /// <summary>
         /// Position 0 is the row header cell. Selecting it, or dragging over it, selects whole
@@ -204,11 +203,11 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
             var result = true;
             IList<DataGridSelectionItem> selectionItems = this.DetermineSelection();
             var visibleColumns = this.GetVisibleColumnsIndexes();
-            foreach (var list in
+            foreach (var cellIndexes in
                 selectionItems.Select(item => item.CellIndexes))
             {
                 // Stops at the first row with a gap. With nothing selected the result stays true.
-                result = IsCollectionContiguous(list, visibleColumns.Contains);
+                result = IsCollectionContiguous(cellIndexes, visibleColumns.Contains);
 
                 if (!result)
                 {
@@ -438,7 +437,7 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
                         {
                             int columnsCount = this.GetVisibleColumnsCount();
                             // Selection of all cells in a row when clicking at the row header cell
-                            if (column == 0 && !this.isRightMouseButton)
+                            if (column == RowHeaderColumnIndex && !this.isRightMouseButton)
                             {
                                 // The handler is detached while the row range is added, so the
                                 // SelectedCellRanges change it causes does not re-enter this
@@ -493,7 +492,7 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
                     // The header is marked when the header cell itself is selected or all visible
                     // columns are. Rows with no selected cells are not visited here.
                     multipleRowSelectionTO.IsResultRowHeaderSelected =
-                        item.CellIndexes.Contains(0) || this.AreAllColumnsSelected(item.CellIndexes);
+                        item.CellIndexes.Contains(RowHeaderColumnIndex) || this.AreAllColumnsSelected(item.CellIndexes);
                 }
             }
         }
@@ -529,12 +528,12 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
 
             // If the row header is part of the moved range or all data columns are covered
             // select the entire rows
-            if (this.startColumn == 0 ||
-                this.currentColumn == 0 ||
+            if (this.startColumn == RowHeaderColumnIndex ||
+                this.currentColumn == RowHeaderColumnIndex ||
                 this.AreAllExceptRowHeader(GetIndexes(this.startColumn, this.currentColumn)))
             {
                 // Whole rows, from position 0 to the last visible column.
-                this.SetSelection(this.startItemIndex, 0, this.currentItemIndex, this.GetVisibleColumnsCount() - 1);
+                this.SetSelection(this.startItemIndex, RowHeaderColumnIndex, this.currentItemIndex, this.GetVisibleColumnsCount() - 1);
             }
             else
             {
@@ -581,7 +580,7 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
                 // With the header (position 0) included, every visible column must be covered.
                 // Without it, all but one must be. With 6 visible columns, {0..5} and {1..5} both
                 // pass.
-                if (cellIndexes.Contains(0))
+                if (cellIndexes.Contains(RowHeaderColumnIndex))
                 {
                     result = cellIndexes.Count == this.GetVisibleColumnsCount();
                 }
@@ -605,12 +604,12 @@ namespace Elvarel.Infrastructure.AttachedBehaviors
 
             // Walks up parents until the exact type T; derived types do not match. Reaching the
             // root yields null.
-            DependencyObject o = visualHit.VisualHit;
-            for (Type controlType = typeof(T); o != null && o.GetType() != controlType; o = VisualTreeHelper.GetParent(o))
+            DependencyObject element = visualHit.VisualHit;
+            for (Type controlType = typeof(T); element != null && element.GetType() != controlType; element = VisualTreeHelper.GetParent(element))
             {
             }
 
-            return o as T;
+            return element as T;
         }
 
         private int GetVisibleColumnsCount()
