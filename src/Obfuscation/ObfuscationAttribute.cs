@@ -9,7 +9,7 @@ namespace Elvarel.Infrastructure.Obfuscation
     /// </summary>
     [AttributeUsageAttribute((AttributeTargets.Assembly | (AttributeTargets.Class | (AttributeTargets.Struct | (AttributeTargets.Enum | (AttributeTargets.Method | (AttributeTargets.Property | (AttributeTargets.Field | (AttributeTargets.Event | (AttributeTargets.Interface | (AttributeTargets.Parameter | AttributeTargets.Delegate)))))))))), AllowMultiple=true, Inherited=false)]
     [ComVisibleAttribute(true)]
-    internal sealed class obfusc_attribute : System.Attribute
+    internal sealed class ObfuscationAttribute : System.Attribute
     {
         private bool stripAfterObfuscation;
 
@@ -67,7 +67,7 @@ namespace Elvarel.Infrastructure.Obfuscation
             }
         }
 
-        public obfusc_attribute()
+        public ObfuscationAttribute()
                 : base()
         {
             // All three flags start as true, so an attribute applied without named arguments turns
