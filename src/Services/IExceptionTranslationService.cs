@@ -4,7 +4,7 @@ using Ralsatra.ApplicationFramework.Internationalization;
 namespace Elvarel.Infrastructure.Services
 {
     /// <summary>
-    /// Service to translate exceptions to <see cref="QiagenMessage"/>.
+    /// Service to translate exceptions to <see cref="RalsatraMessage"/>.
     /// </summary>
     public interface IExceptionTranslationService
     {
